@@ -5,12 +5,6 @@
  * returns its result unchanged. No connection or state carries over from one call to the next, so
  * two calls never share a transaction.
  */
-using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
 using CashRegister.Common;
 using System.Collections.Generic;
 using DA;

@@ -5,12 +5,6 @@
  * reading a quantity and then writing a new one, therefore runs as separate data-layer calls with
  * separate objects.
  */
-using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
 using CashRegister.Common;
 using System.Collections.Generic;
 using DA;

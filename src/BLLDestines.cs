@@ -3,13 +3,6 @@
  * and looks them up by cName or by tName. Each call goes through its own DBDestines, opened and
  * disposed in a using block.
  */
-using System.Data.SqlClient;
-using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
 
 using System.Collections.Generic;
 using CashRegister.Common;

@@ -3,12 +3,6 @@
  * through a new DBEmployeeType that is disposed when the call ends.
  */
 using System;
-using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
 using System.Collections.Generic;
 using DA;
 using CashRegister.Common;

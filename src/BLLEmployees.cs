@@ -5,12 +5,6 @@
  * disposes its own DBEmployees.
  */
 using System.Data;
-using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
 using DA;
 using CashRegister.Common;
 using System.Collections.Generic;

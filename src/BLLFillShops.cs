@@ -3,14 +3,7 @@
  * by id, and inserting and updating. Each call is forwarded through its own DBFillShops, opened
  * and disposed in a using block.
  */
-using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using CashRegister.Common;
 using DA;
 namespace BLL

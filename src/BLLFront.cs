@@ -3,12 +3,6 @@
  * writes a front record and updates the dish's stock on one shared SqlHelpers transaction.
  */
 using System;
-using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
 using CashRegister.Common;
 using DA;
 using CashRegister.Common.Product;

@@ -4,13 +4,6 @@
  * be deleted. Each call uses its own DBMemberGrade. BLLMemberGradeDelete does not call that check,
  * so a caller that wants it runs BLLMemberDeleteCheck first.
  */
-using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
-using System.Data.SqlClient;
 using CashRegister.Common;
 using System.Collections.Generic;
 using DA;

@@ -8,13 +8,6 @@
  */
 using System;
 using System.Data;
-using System.Data.SqlClient;
-using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
 
 using System.Collections.Generic;
 using CashRegister.Common;

@@ -7,13 +7,6 @@
  */
 using System;
 using System.Data;
-using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
-using System.Data.SqlClient;
 using CashRegister.Common;
 using System.Collections.Generic;
 using CashRegister.Common.Product;

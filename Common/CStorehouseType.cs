@@ -1,0 +1,8 @@
+namespace CashRegister.Common
+{
+    public class CStorehouseType
+    {
+        public int stId { get; set; }
+        public string stName { get; set; }
+    }
+}
