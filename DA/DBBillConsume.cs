@@ -29,7 +29,10 @@ namespace DA
 
         public void DBBillConsumeInsertList(CBillConsume cbll)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery(
+                "insert into billconsume (obid, msid, msname, msprice, msamount, msmoney, mstime, bcremark) values ($1, $2, $3, $4, $5, $6, $7, $8)",
+                cbll.obId, cbll.msId, cbll.msName, cbll.msPrice, cbll.msAmount, cbll.msPrice * cbll.msAmount,
+                cbll.msTime == default(DateTime) ? DateTime.Now : cbll.msTime, cbll.bcRemark);
         }
 
         public void DBBillConsumeRemark(string remark, string zdId, int msId, DateTime msTime)

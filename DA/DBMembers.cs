@@ -49,7 +49,9 @@ namespace DA
 
         public void DBMemberInsert(CMembers m)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery(
+                "insert into members (mid, mcardnum, mname, mspell, msex, mphone, mgid, mmoney, mpoint, mstate, mbirthday, maddr1, maddr2, maddr3) values ($1, $2, $3, $4, $5, $6, $7, $8, $9, coalesce($10, '正常'), $11, $12, $13, $14)",
+                m.mId, m.mCardNum, m.mName, m.mSpell, m.mSex, m.mPhone, m.mgId, m.mMoney, m.mPoint, m.mState, m.mBirthday, m.mAddr1, m.mAddr2, m.mAddr3);
         }
 
         public DataSet DBMemberNamesQuery(string mgName)

@@ -39,7 +39,9 @@ namespace DA
 
         public int DBMenuInsert(ProductSpu m)
         {
-            throw new NotImplementedException();
+            return Convert.ToInt32(sh.ExecuteScalar(
+                "insert into menus (msname, msspell, mtid, stid, msprice, msunit, msstock, msremark) values ($1, $2, $3, $4, $5, $6, $7, $8) returning msid",
+                m.msName, m.msSpell, m.mtId, m.stId, m.msPrice, m.msUnit, m.msStock, m.msRemark));
         }
 
         public void DBMenusDelete(int msId)
@@ -49,7 +51,7 @@ namespace DA
 
         public void DBMenusDeleteUpdataMoney(ProductSpu cm)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("update menus set msstock = msstock + $1, mssales = mssales - $1 where msid = $2", cm.msAmount, cm.msId);
         }
 
         public List<ProductSpu> DBMenusIDQueryID(int msId)
@@ -59,7 +61,7 @@ namespace DA
 
         public void DBMenusJXGStock(ProductSpu m)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("update menus set msstock = msstock + $1 where msid = $2", m.msAmount, m.msId);
         }
 
         public int DBMenusNameQueryID(int typeid, string msName)
@@ -124,7 +126,7 @@ namespace DA
 
         public void DBMenusUpdataStock(ProductSpu m)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("update menus set msstock = msstock - $1, mssales = mssales + $1 where msid = $2", m.msAmount, m.msId);
         }
 
         public int DBMenusUpdate(ProductSpu m)

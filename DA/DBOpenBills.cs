@@ -239,7 +239,9 @@ namespace DA
 
         public bool DBOpenBillsInsert(COpenBills op)
         {
-            throw new NotImplementedException();
+            return sh.ExecuteNonQuery(
+                "insert into openbills (obid, rid, obtype, obpeople, obtime, obstate, mid, uname, obremark) values ($1, $2, $3, $4, $5, 0, $6, $7, $8)",
+                op.obId, op.rId, op.obType ?? "堂食", op.obPeople, op.obTime == default(DateTime) ? DateTime.Now : op.obTime, op.mId, op.uName, op.obRemark) > 0;
         }
 
         public DataSet DBOpenBillsMemberBills()

@@ -39,7 +39,7 @@ namespace DA
 
         public void DBRoomsInsert(CRooms r)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("insert into rooms (rname, rtid, rstate, rseats) values ($1, $2, $3, $4)", r.rName, r.rtId, r.rState, r.rSeats);
         }
 
         public string DBRoomsKaiDangTime(string rtName)
@@ -74,7 +74,8 @@ namespace DA
 
         public void DBRoomsUpdateSY(CRooms r)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("update rooms set rstate = $1, robid = $2, rtime = $3 where rid = $4 or rname = $5",
+                r.rState, r.rObId, r.rTime, r.rId, r.rName);
         }
 
         public List<CRooms> DBRoomsZY()

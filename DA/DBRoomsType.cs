@@ -14,7 +14,7 @@ namespace DA
 
         public void DBRoomsTypInsert(CRoomType rt)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("insert into roomtype (rtname, rtremark) values ($1, $2)", rt.rtName, rt.rtRemark);
         }
 
         public void DBRoomsTypeDelete(int rtId)
