@@ -10,5 +10,6 @@ namespace CashRegister.Common
         public int? StoreID { get; set; }
         public string CreateUserID { get; set; }
         public DateTime CreateDateTime { get; set; }
+        public string StoreName { get; set; }
     }
 }

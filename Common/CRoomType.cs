@@ -7,5 +7,6 @@ namespace CashRegister.Common
         public int rtAmount { get; set; }
         public int rtUsing { get; set; }
         public string rtRemark { get; set; }
+        public int rtFree { get; set; }
     }
 }

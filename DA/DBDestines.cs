@@ -12,34 +12,42 @@ namespace DA
 
         public DBDestines(SqlHelpers sh) : base(sh) { }
 
+        private const string Select = "select did, tname, cname, cphone, dtime, dpeople, dremark from destines";
+
         public void DBDestinesDelete(string tName)
         {
-            throw new NotImplementedException();
+            // also frees the table if it was reserved
+            sh.ExecuteNonQuery("with d as (delete from destines where tname = $1)"
+                + " update rooms set rstate = 0 where rname = $1 and rstate = 2", tName);
         }
 
         public List<CDestines> DBDestinesIDQuery(string tName)
         {
-            throw new NotImplementedException();
+            return sh.Query<CDestines>(Select + " where tname = $1 order by dtime", tName);
         }
 
         public void DBDestinesInsert(CDestines cd)
         {
-            throw new NotImplementedException();
+            // also marks the table reserved (2) if it is free
+            sh.ExecuteNonQuery("with d as (insert into destines (tname, cname, cphone, dtime, dpeople, dremark) values ($1, $2, $3, $4, $5, $6))"
+                + " update rooms set rstate = 2 where rname = $1 and rstate = 0",
+                cd.tName, cd.cName, cd.cPhone, cd.dTime, cd.dPeople, cd.dRemark);
         }
 
         public List<CDestines> DBDestinesNameQuery(string cName)
         {
-            throw new NotImplementedException();
+            return sh.Query<CDestines>(Select + " where cname like '%' || $1 || '%' order by dtime", cName);
         }
 
         public List<CDestines> DBDestinesQuery()
         {
-            throw new NotImplementedException();
+            return sh.Query<CDestines>(Select + " order by dtime");
         }
 
         public void DBDestinesUpdate(CDestines d, int did)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("update destines set tname = $1, cname = $2, cphone = $3, dtime = $4, dpeople = $5, dremark = $6 where did = $7",
+                d.tName, d.cName, d.cPhone, d.dTime, d.dPeople, d.dRemark, did);
         }
     }
 }

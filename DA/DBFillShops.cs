@@ -6,40 +6,47 @@ using CashRegister.Common.Product;
 
 namespace DA
 {
+    /// <summary>Suppliers.</summary>
     public class DBFillShops : DBBase
     {
+        private const string Sql = "select * from fillshops ";
+
         public DBFillShops() { }
 
         public DBFillShops(SqlHelpers sh) : base(sh) { }
 
         public void DBFillShopIdDelete(int fsId)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("delete from fillshops where fsid = $1", fsId);
         }
 
+        /// <summary>Suppliers whose link-man or name contains lName.</summary>
         public List<CFillShops> DBFillShopXX(string lName)
         {
-            throw new NotImplementedException();
+            return sh.Query<CFillShops>(Sql + "where fslinkman like '%' || $1 || '%' or fsname like '%' || $1 || '%' order by fsid", lName ?? "");
         }
 
         public void DBFillShopsInsert(CFillShops fs)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("insert into fillshops (fsname, fsspell, fslinkman, fslinkphone, fsaddress, fsremark) values ($1, $2, $3, $4, $5, $6)",
+                fs.fsName, fs.fsSpell, fs.fsLinkman, fs.fsLinkphone, fs.fsAddress, fs.fsRemark);
         }
 
         public List<CFillShops> DBFillShopsQuery()
         {
-            throw new NotImplementedException();
+            return sh.Query<CFillShops>(Sql + "order by fsid");
         }
 
+        /// <summary>Suppliers whose spell contains the given letters (any case).</summary>
         public List<CFillShops> DBFillShopsSpell(string spell)
         {
-            throw new NotImplementedException();
+            return sh.Query<CFillShops>(Sql + "where fsspell ilike '%' || $1 || '%' order by fsid", spell ?? "");
         }
 
         public void DBFillShopsUpdate(CFillShops fs)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("update fillshops set fsname = $1, fsspell = $2, fslinkman = $3, fslinkphone = $4, fsaddress = $5, fsremark = $6 where fsid = $7",
+                fs.fsName, fs.fsSpell, fs.fsLinkman, fs.fsLinkphone, fs.fsAddress, fs.fsRemark, fs.fsId);
         }
     }
 }

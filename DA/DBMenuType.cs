@@ -14,32 +14,33 @@ namespace DA
 
         public void DBMenuTypeDelete(int mtId)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("delete from menutype where mtid = $1", mtId);
         }
 
         public string DBMenuTypeIDQuery(int mtId)
         {
-            throw new NotImplementedException();
+            return (string)sh.ExecuteScalar("select mtname from menutype where mtid = $1", mtId);
         }
 
         public void DBMenuTypeInsert(string mtName)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("insert into menutype (mtname) values ($1)", mtName);
         }
 
         public List<ProductClass> DBMenuTypeQuery()
         {
-            throw new NotImplementedException();
+            return sh.Query<ProductClass>("select * from menutype order by mtid");
         }
 
         public void DBMenuTypeUpdate(ProductClass mt)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("update menutype set mtname = $1, mtparent = $2 where mtid = $3", mt.mtName, mt.mtParent, mt.mtId);
         }
 
+        /// <summary>Number of dishes of the type; more than 0 blocks deleting it.</summary>
         public int DBMenusTypeDeleteCheck(int mtId)
         {
-            throw new NotImplementedException();
+            return Convert.ToInt32(sh.ExecuteScalar("select count(*) from menus where mtid = $1", mtId));
         }
     }
 }

@@ -12,29 +12,34 @@ namespace DA
 
         public DBMenus(SqlHelpers sh) : base(sh) { }
 
+        private const string MenuSql = "select m.*, t.mtname from menus m left join menutype t on t.mtid = m.mtid ";
+
+        private const string MenuAndStore = "select m.msid, m.msname, m.msspell, m.msunit, m.msprice, m.msstock, m.mssales, m.stid, s.stname"
+            + " from menus m left join storehousetype s on s.stid = m.stid ";
+
         public DataSet DBALLMenusTypeQueryCaipin(DateTime dt)
         {
-            throw new NotImplementedException();
+            return new DBOpenBills(sh).Dishes("l.msid, l.msname", DBOpenBills.Day, DBOpenBills.D(dt));
         }
 
         public DataSet DBALLMenusTypeQueryCaipinAcount(DateTime dt)
         {
-            throw new NotImplementedException();
+            return new DBOpenBills(sh).Dishes("l.msid, l.msname", DBOpenBills.Acount, DBOpenBills.D(dt));
         }
 
         public DataSet DBALLMenusTypeQueryCaipinAcountHistory(DateTime dt)
         {
-            throw new NotImplementedException();
+            return new DBOpenBills(sh).Dishes("l.msid, l.msname", DBOpenBills.History, DBOpenBills.D(dt));
         }
 
         public DataSet DBMenuAndStore()
         {
-            throw new NotImplementedException();
+            return sh.ExecuteDataSet(MenuAndStore + "order by m.msid");
         }
 
         public DataSet DBMenuAndStoreBySpell(string spell)
         {
-            throw new NotImplementedException();
+            return sh.ExecuteDataSet(MenuAndStore + "where m.msspell ilike '%' || $1 || '%' order by m.msid", spell ?? "");
         }
 
         public int DBMenuInsert(ProductSpu m)
@@ -46,7 +51,8 @@ namespace DA
 
         public void DBMenusDelete(int msId)
         {
-            throw new NotImplementedException();
+            // its tastes (menusattr) and recipe rows (bom) go with it (on delete cascade)
+            sh.ExecuteNonQuery("delete from menus where msid = $1", msId);
         }
 
         public void DBMenusDeleteUpdataMoney(ProductSpu cm)
@@ -56,7 +62,7 @@ namespace DA
 
         public List<ProductSpu> DBMenusIDQueryID(int msId)
         {
-            throw new NotImplementedException();
+            return sh.Query<ProductSpu>(MenuSql + "where m.msid = $1", msId);
         }
 
         public void DBMenusJXGStock(ProductSpu m)
@@ -66,62 +72,63 @@ namespace DA
 
         public int DBMenusNameQueryID(int typeid, string msName)
         {
-            throw new NotImplementedException();
+            // 0 when there is no such dish
+            return Convert.ToInt32(sh.ExecuteScalar("select msid from menus where mtid = $1 and msname = $2 order by msid limit 1", typeid, msName) ?? 0);
         }
 
         public List<ProductSpu> DBMenusQuery()
         {
-            throw new NotImplementedException();
+            return sh.Query<ProductSpu>(MenuSql + "order by m.msid");
         }
 
         public List<ProductSpu> DBMenusQueryBySqlwhere(string sqlwhere)
         {
-            throw new NotImplementedException();
+            return sh.Query<ProductSpu>("select * from menus where " + sqlwhere);
         }
 
         public List<ProductSpu> DBMenusQueryMsSpell(string spell)
         {
-            throw new NotImplementedException();
+            return sh.Query<ProductSpu>(MenuSql + "where m.msspell ilike '%' || $1 || '%' order by m.msid", spell ?? "");
         }
 
         public List<ProductSpu> DBMenusStoreType(int stid)
         {
-            throw new NotImplementedException();
+            return sh.Query<ProductSpu>(MenuSql + "where m.stid = $1 order by m.msid", stid);
         }
 
         public DataSet DBMenusTypeQuery(DateTime start, DateTime end)
         {
-            throw new NotImplementedException();
+            return new DBOpenBills(sh).Dishes("t.mtid, t.mtname", DBOpenBills.Range, start, end);
         }
 
         public DataSet DBMenusTypeQueryACount(DateTime dt)
         {
-            throw new NotImplementedException();
+            return new DBOpenBills(sh).Dishes("t.mtid, t.mtname", DBOpenBills.Acount, DBOpenBills.D(dt));
         }
 
         public DataSet DBMenusTypeQueryAcountHisTory(DateTime dt)
         {
-            throw new NotImplementedException();
+            return new DBOpenBills(sh).Dishes("t.mtid, t.mtname", DBOpenBills.History, DBOpenBills.D(dt));
         }
 
         public DataSet DBMenusTypeQueryCaiPin(int mtid, DateTime start, DateTime end)
         {
-            throw new NotImplementedException();
+            return new DBOpenBills(sh).Dishes("l.msid, l.msname", DBOpenBills.Range + " and m.mtid = $3", start, end, mtid);
         }
 
         public DataSet DBMenusTypeQueryCaiPinAcount(int mtid, DateTime dt)
         {
-            throw new NotImplementedException();
+            return new DBOpenBills(sh).Dishes("l.msid, l.msname", DBOpenBills.Acount + " and m.mtid = $3", dt.Date, dt.Date.AddDays(1), mtid);
         }
 
         public DataSet DBMenusTypeQueryCaiPinAcountHistory(int mtid, DateTime dt)
         {
-            throw new NotImplementedException();
+            return new DBOpenBills(sh).Dishes("l.msid, l.msname", DBOpenBills.History + " and m.mtid = $3", dt.Date, dt.Date.AddDays(1), mtid);
         }
 
         public List<ProductSpu> DBMenusTypeQueryID(int mtId)
         {
-            throw new NotImplementedException();
+            return sh.Query<ProductSpu>(MenuSql + "where m.mtid = $1 order by m.msid", mtId);
         }
 
         public void DBMenusUpdataStock(ProductSpu m)
@@ -131,37 +138,44 @@ namespace DA
 
         public int DBMenusUpdate(ProductSpu m)
         {
-            throw new NotImplementedException();
+            // 无论采购多少都加到库存: msAmount (the quantity bought) is added to the stock
+            return sh.ExecuteNonQuery(
+                "update menus set msname = $1, msspell = $2, mtid = $3, stid = $4, msprice = $5, msunit = $6, msremark = $7, msstock = msstock + $8 where msid = $9",
+                m.msName, m.msSpell, m.mtId, m.stId, m.msPrice, m.msUnit, m.msRemark, m.msAmount, m.msId);
         }
 
         public void DBMenusUpdateCK(int msId, int stId)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("update menus set stid = $1 where msid = $2", stId, msId);
         }
 
         public DataSet DBTasteQueryID(int msId)
         {
-            throw new NotImplementedException();
+            return sh.ExecuteDataSet("select maid, msid, maname, maprice from menusattr where msid = $1 order by maid", msId);
         }
 
         public int DBTestQueryIdCheck(int msid)
         {
-            throw new NotImplementedException();
+            // what still needs the dish: lines of bills still open and purchase-order lines
+            return Convert.ToInt32(sh.ExecuteScalar(
+                "select (select count(*) from billconsume b join openbills o on o.obid = b.obid where b.msid = $1 and o.obstate = 0)"
+                + " + (select count(*) from stockbilllists where msid = $1)", msid));
         }
 
         public void DelGys(int fsid)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("delete from fillshops where fsid = $1", fsid);
         }
 
         public void InsertNewGys(string fsName, string fsLinkman, string fsLinkphone, string fsAddress, string fsRemark)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("insert into fillshops (fsname, fslinkman, fslinkphone, fsaddress, fsremark) values ($1, $2, $3, $4, $5)",
+                fsName, fsLinkman, fsLinkphone, fsAddress, fsRemark);
         }
 
         public DataSet QueryGys(string name)
         {
-            throw new NotImplementedException();
+            return sh.ExecuteDataSet("select * from fillshops where fsname like '%' || $1 || '%' order by fsid", name ?? "");
         }
     }
 }

@@ -12,9 +12,10 @@ namespace DA
 
         public DBMenusTiao(SqlHelpers sh) : base(sh) { }
 
+        /// <summary>The menu tree: mid, mname, mparent (0 for a top entry).</summary>
         public DataSet DBMenusTiaoserch()
         {
-            throw new NotImplementedException();
+            return sh.ExecuteDataSet("select mid, mname, mparent from menustiao order by mparent, mid");
         }
     }
 }

@@ -12,29 +12,43 @@ namespace DA
 
         public DBRooms(SqlHelpers sh) : base(sh) { }
 
+        private const string Select = "select r.rid, r.rname, r.rtid, rt.rtname, r.rstate, r.rseats, r.robid, r.rtime"
+            + " from rooms r left join roomtype rt on rt.rtid = r.rtid";
+
+        // a check failed: undo the open transaction (if any) before throwing
+        private void Fail(string msg)
+        {
+            sh.RollbackTransaction();
+            throw new InvalidOperationException(msg);
+        }
+
         public int DBQueryNumRooms(int tState)
         {
-            throw new NotImplementedException();
+            return Convert.ToInt32(sh.ExecuteScalar("select count(*) from rooms where rstate = $1", tState));
         }
 
         public List<CRooms> DBQueryRooms(int rtid, int rtstate)
         {
-            throw new NotImplementedException();
+            // rtid <= 0: every type; rtstate < 0: every state (0 is a real state: free)
+            return sh.Query<CRooms>(Select + " where ($1 <= 0 or r.rtid = $1) and ($2 < 0 or r.rstate = $2) order by r.rid", rtid, rtstate);
         }
 
         public void DBRoomsDelete(int rId)
         {
-            throw new NotImplementedException();
+            if (sh.ExecuteNonQuery("delete from rooms where rid = $1", rId) == 0)
+                Fail("no room with id " + rId);
         }
 
         public string DBRoomsFanHuiMoney(string obzdid)
         {
-            throw new NotImplementedException();
+            return sh.ExecuteScalar("select obchange from openbills where obid = $1", obzdid)?.ToString();
         }
 
         public DataSet DBRoomsGetKaiDangMingXi(string rtName)
         {
-            throw new NotImplementedException();
+            return sh.ExecuteDataSet("select ob.obid, ob.obtime, ob.obpeople, bc.msid, bc.msname, bc.msprice, bc.msamount, bc.msmoney, bc.mstime, bc.bcremark"
+                + " from rooms r join openbills ob on ob.obid = r.robid join billconsume bc on bc.obid = ob.obid"
+                + " where r.rname = $1 order by bc.bcid", rtName);
         }
 
         public void DBRoomsInsert(CRooms r)
@@ -44,32 +58,35 @@ namespace DA
 
         public string DBRoomsKaiDangTime(string rtName)
         {
-            throw new NotImplementedException();
+            object t = sh.ExecuteScalar("select ob.obtime from rooms r join openbills ob on ob.obid = r.robid where r.rname = $1", rtName);
+            return t == null ? null : ((DateTime)t).ToString("yyyy-MM-dd HH:mm:ss");
         }
 
         public List<CRooms> DBRoomsMH(string rName)
         {
-            throw new NotImplementedException();
+            return sh.Query<CRooms>(Select + " where r.rname like '%' || $1 || '%' order by r.rid", rName);
         }
 
         public List<CRooms> DBRoomsName()
         {
-            throw new NotImplementedException();
+            return sh.Query<CRooms>(Select + " order by r.rid");
         }
 
         public DataSet DBRoomsSY()
         {
-            throw new NotImplementedException();
+            return sh.ExecuteDataSet("select r.rid, r.rname, rt.rtname, r.rseats, r.robid, ob.obtime, ob.obpeople, ob.obmoney"
+                + " from rooms r left join roomtype rt on rt.rtid = r.rtid left join openbills ob on ob.obid = r.robid"
+                + " where r.rstate = 1 order by r.rid");
         }
 
         public string DBRoomsTNameFHID(string rName)
         {
-            throw new NotImplementedException();
+            return (string)sh.ExecuteScalar("select robid from rooms where rname = $1", rName);
         }
 
         public void DBRoomsUpdate(CRooms r)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("update rooms set rname = $1, rtid = $2, rseats = $3 where rid = $4", r.rName, r.rtId, r.rSeats, r.rId);
         }
 
         public void DBRoomsUpdateSY(CRooms r)
@@ -80,12 +97,15 @@ namespace DA
 
         public List<CRooms> DBRoomsZY()
         {
-            throw new NotImplementedException();
+            return sh.Query<CRooms>(Select + " where r.rstate = 0 order by r.rid");
         }
 
         public void DBUpdateRooms(string rtState, string rtName)
         {
-            throw new NotImplementedException();
+            // freeing (0) drops the bill and time; occupying (1) stamps the time if none yet
+            sh.ExecuteNonQuery("update rooms set rstate = $1, robid = case when $1 = 0 then null else robid end,"
+                + " rtime = case when $1 = 0 then null when $1 = 1 then coalesce(rtime, now()) else rtime end where rname = $2",
+                int.Parse(rtState), rtName);
         }
     }
 }

@@ -19,32 +19,43 @@ namespace DA
 
         public void DBRoomsTypeDelete(int rtId)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("delete from roomtype where rtid = $1", rtId);
         }
 
         public List<CRoomType> DBRoomsTypeQuery()
         {
-            throw new NotImplementedException();
+            return sh.Query<CRoomType>("select rtid, rtname, rtamount, rtusing, rtremark from roomtype order by rtid");
         }
 
         public int DBRoomsTypeQueryID(string rtName)
         {
-            throw new NotImplementedException();
+            return Convert.ToInt32(sh.ExecuteScalar("select rtid from roomtype where rtname = $1", rtName) ?? 0);
         }
 
         public int DBRoomsTypeQueryRooms(string rtName)
         {
-            throw new NotImplementedException();
+            return Convert.ToInt32(sh.ExecuteScalar("select count(*) from roomtype where rtname = $1", rtName));
         }
 
         public void DBRoomsTypeUPdate(CRoomType rt)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("update roomtype set rtname = $1, rtremark = $2 where rtid = $3", rt.rtName, rt.rtRemark, rt.rtId);
         }
 
         public void DBRoomsTypeUpdateAmount(int rtid, int type)
         {
-            throw new NotImplementedException();
+            // codes: 0 table opened (+1 in use); 2, 3 checkout and 9 bill cancelled (-1 in use); 1 room added, -1 room removed (rtamount +1/-1)
+            string set;
+            if (type == 0) set = "rtusing = rtusing + 1";
+            else if (type == 2 || type == 3 || type == 9) set = "rtusing = greatest(rtusing - 1, 0)";
+            else if (type == 1) set = "rtamount = rtamount + 1";
+            else if (type == -1) set = "rtamount = greatest(rtamount - 1, 0)";
+            else { sh.RollbackTransaction(); throw new ArgumentException("unknown type code " + type); }
+            if (sh.ExecuteNonQuery("update roomtype set " + set + " where rtid = $1", rtid) == 0)
+            {
+                sh.RollbackTransaction();
+                throw new InvalidOperationException("no room type with id " + rtid);
+            }
         }
     }
 }

@@ -6,6 +6,7 @@ using CashRegister.Common.Product;
 
 namespace DA
 {
+    /// <summary>Purchase order lines; each write keeps stock.smoney = the sum of the order's lines.</summary>
     public class DBStockBillLists : DBBase
     {
         public DBStockBillLists() { }
@@ -14,17 +15,23 @@ namespace DA
 
         public void DBStockBillListsInsert(CStockBillLists sbl)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("with i as (insert into stockbilllists (sid, msid, sblqty, sblprice, sblmoney) values ($1, $2, $3, $4, $3 * $4) returning sid, sblmoney) "
+                + "update stock s set smoney = s.smoney + i.sblmoney from i where s.sid = i.sid",
+                sbl.sId, sbl.msId, sbl.sblQty, sbl.sblPrice);
         }
 
         public List<CStockBillLists> DBStockBillListsQueryId(string sId)
         {
-            throw new NotImplementedException();
+            return sh.Query<CStockBillLists>("select l.sblid, l.sid, l.msid, m.msname, l.sblqty, l.sblprice, l.sblmoney from stockbilllists l "
+                + "left join menus m on m.msid = l.msid where l.sid = $1 order by l.sblid", sId);
         }
 
         public void DBStockBillListsUpdate(CStockBillLists sbl)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("with u as (update stockbilllists set msid = $2, sblqty = $3, sblprice = $4, sblmoney = $3 * $4 where sblid = $1 returning sid, sblid, sblmoney) "
+                + "update stock s set smoney = u.sblmoney + (select coalesce(sum(l.sblmoney), 0) from stockbilllists l where l.sid = u.sid and l.sblid <> u.sblid) "
+                + "from u where s.sid = u.sid",
+                sbl.sblId, sbl.msId, sbl.sblQty, sbl.sblPrice);
         }
     }
 }

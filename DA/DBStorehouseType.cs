@@ -14,27 +14,28 @@ namespace DA
 
         public List<CStorehouseType> DBStorehouseTypeQuery()
         {
-            throw new NotImplementedException();
+            return sh.Query<CStorehouseType>("select stid, stname from storehousetype order by stid");
         }
 
         public void DBStorehouseTypeInsert(string stName)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("insert into storehousetype (stname) values ($1)", stName);
         }
 
         public void DBStorehouseTypeUpdate(CStorehouseType st)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("update storehousetype set stname = $1 where stid = $2", st.stName, st.stId);
         }
 
+        /// <summary>Fails (FK) while dishes or depot rows still use the store type.</summary>
         public void DBStorehouseTypeDelete(int stid)
         {
-            throw new NotImplementedException();
+            sh.ExecuteNonQuery("delete from storehousetype where stid = $1", stid);
         }
 
         public string DBStorehouseIDQName(int stId)
         {
-            throw new NotImplementedException();
+            return (string)sh.ExecuteScalar("select stname from storehousetype where stid = $1", stId);
         }
     }
 }

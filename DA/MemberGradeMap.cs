@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using CashRegister.Common;
 using CashRegister.Common.Product;
 
@@ -14,12 +15,13 @@ namespace DA
 
         public List<MemberGrade> GetAllColumns()
         {
-            throw new NotImplementedException();
+            return sh.Query<MemberGrade>("select * from membergrade order by mgid");
         }
 
+        /// <summary>The grade with this id (an integer as text), null when there is none.</summary>
         public MemberGrade GetDataByID(string mgId)
         {
-            throw new NotImplementedException();
+            return sh.Query<MemberGrade>("select * from membergrade where mgid = $1", int.Parse(mgId)).FirstOrDefault();
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using CashRegister.Common;
 using CashRegister.Common.Product;
 
@@ -12,14 +13,18 @@ namespace DA
 
         public ParamSettings(SqlHelpers sh) : base(sh) { }
 
+        /// <summary>The shop's single settings row (null when missing).</summary>
         public CParamSettings GetParamSettings()
         {
-            throw new NotImplementedException();
+            return sh.Query<CParamSettings>("select * from paramsettings order by psid limit 1").FirstOrDefault();
         }
 
+        /// <summary>Writes tkf and kc (as the name says) into the single row; true when a row changed.</summary>
         public bool Updatetkf_kc_ParamSettings(CParamSettings cps)
         {
-            throw new NotImplementedException();
+            return sh.ExecuteNonQuery(
+                "update paramsettings set pstkf = $1, pskc = $2 where psid = (select min(psid) from paramsettings)",
+                cps.psTkf, cps.psKc) > 0;
         }
     }
 }

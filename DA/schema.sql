@@ -204,7 +204,7 @@ create table deletebillitem (
 );
 create table t_account_date (
     id serial primary key,
-    accdate date not null,
+    accdate date not null unique,
     accmoney numeric(12,2) not null default 0,
     accbills int not null default 0,
     uname varchar(50),
@@ -229,12 +229,22 @@ create table product (
 );
 create table depot (
     orderid serial primary key,
-    productid int not null references product(productid),
+    productid int not null unique references product(productid),
     stid int references storehousetype(stid),
-    qty int not null default 0,
+    qty int not null default 0 check (qty >= 0),
     qty22 int not null default 0,
     price numeric(12,2) not null default 0,
     indate timestamp not null default now()
+);
+-- stock-out records (出库): outstate 0 pending (qty already taken from depot), 1 carried out
+create table depotout (
+    outid serial primary key,
+    productid int not null references product(productid),
+    stid int references storehousetype(stid),
+    qty int not null default 0,
+    price numeric(12,2) not null default 0,
+    outdate timestamp not null default now(),
+    outstate int not null default 0
 );
 create table fillshops (
     fsid serial primary key,
@@ -272,5 +282,8 @@ create table bom (
 insert into paytype (ptname) values ('现金'), ('银联卡'), ('会员卡'), ('餐券'), ('团购'), ('积分');
 insert into roles (rname) values ('管理员');
 insert into users (uname, upwd, rid) values ('admin', md5('666666'), 1);
+insert into menustiao (mname, mparent) values ('前台营业', 0), ('系统管理', 0), ('报表', 0),
+    ('开台点菜', 1), ('结账', 1), ('用户管理', 2), ('角色管理', 2), ('员工管理', 2), ('营业报表', 3);
+insert into rolesmenus (rid, mid) select 1, mid from menustiao;
 insert into employeetype (etname) values ('经理'), ('收银员'), ('采购员'), ('服务员');
 insert into paramsettings (psid) values (1);
