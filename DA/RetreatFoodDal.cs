@@ -51,11 +51,10 @@ namespace DA
         /// 更新(现金，支付宝，微信)支付方式: after msAmount of a dish was returned, gives Money back
         /// from the bill's cash-like payment (obrealpay and obclientpay, with a negative cash row in oppaytype) and
         /// stores the bill totals again from its remaining lines. False when the bill has less cash
-        /// paid than Money or the quantity is not positive.
+        /// paid than Money.
         /// </summary>
         public bool UpdateopClientPayAfterRetreat(COpenBills cOpenBills, decimal Money, int msAmount)
         {
-            if (Money <= 0 || msAmount <= 0) return false;
             int n = sh.ExecuteNonQuery("update openbills o set obrealpay = obrealpay - $2, obclientpay = obclientpay - $2, obmoney = t.s, obpaymoney = round(t.s * o.obdiscount::numeric, 2) from (select coalesce(sum(msmoney), 0) as s from billconsume where obid = $1) t where o.obid = $1 and o.obrealpay >= $2",
                 cOpenBills.obId, Money);
             if (n == 0) return false;
