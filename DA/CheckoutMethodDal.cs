@@ -65,7 +65,7 @@ namespace DA
         }
 
         /// <summary>Stores obmoney and obpaymoney as computed from the bill's lines and discount.</summary>
-        private void Totals(string obId)
+        internal void Totals(string obId)
         {
             sh.ExecuteNonQuery("update openbills o set obmoney = t.s, obpaymoney = round(t.s * o.obdiscount::numeric, 2) from (select coalesce(sum(msmoney), 0) as s from billconsume where obid = $1) t where o.obid = $1", obId);
         }

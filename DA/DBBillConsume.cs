@@ -13,7 +13,7 @@ namespace DA
 
         public DBBillConsume(SqlHelpers sh) : base(sh) { }
 
-        /// <summary>'ZD' + prefix day + 4-digit sequence, next after the largest id of that form.</summary>
+        /// <summary>prefix + day + 4-digit sequence, next after the largest id of that form among idsSql's ids.</summary>
         internal static string NextId(SqlHelpers sh, string prefix, string idsSql)
         {
             prefix += DateTime.Now.ToString("yyyyMMdd");

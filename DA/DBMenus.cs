@@ -164,13 +164,12 @@ namespace DA
 
         public void DelGys(int fsid)
         {
-            sh.ExecuteNonQuery("delete from fillshops where fsid = $1", fsid);
+            new DBFillShops(sh).DBFillShopIdDelete(fsid);
         }
 
         public void InsertNewGys(string fsName, string fsLinkman, string fsLinkphone, string fsAddress, string fsRemark)
         {
-            sh.ExecuteNonQuery("insert into fillshops (fsname, fslinkman, fslinkphone, fsaddress, fsremark) values ($1, $2, $3, $4, $5)",
-                fsName, fsLinkman, fsLinkphone, fsAddress, fsRemark);
+            new DBFillShops(sh).DBFillShopsInsert(new CFillShops { fsName = fsName, fsLinkman = fsLinkman, fsLinkphone = fsLinkphone, fsAddress = fsAddress, fsRemark = fsRemark });
         }
 
         public DataSet QueryGys(string name)

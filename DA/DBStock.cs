@@ -38,12 +38,6 @@ namespace DA
             return sh.ExecuteDataSet(StockSql + "where s.sid like '%' || $1 || '%' order by s.sdate", sId ?? "");
         }
 
-        public string GetNewCG()
-        {
-            string prefix = "CG" + DateTime.Now.ToString("yyyyMMdd");
-            object max = sh.ExecuteScalar("select max(sid) from stock where sid like $1 || '%' and length(sid) = $2", prefix, prefix.Length + 4);
-            int seq = max == null ? 1 : int.Parse(max.ToString().Substring(prefix.Length)) + 1;
-            return prefix + seq.ToString("0000");
-        }
+        public string GetNewCG() => DBBillConsume.NextId(sh, "CG", "select sid as id from stock");
     }
 }

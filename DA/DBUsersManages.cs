@@ -74,8 +74,7 @@ namespace DA
 
         public DataSet DBUserSearch()
         {
-            return sh.ExecuteDataSet(
-                "select u.uid, u.uname, u.rid, r.rname, u.eid, e.ename, u.upwddate from users u left join roles r on r.rid = u.rid left join employees e on e.eid = u.eid order by u.uid");
+            return new DBuserss(sh).DBAllUsers();
         }
     }
 }

@@ -55,9 +55,10 @@ namespace DA
         /// </summary>
         public bool UpdateopClientPayAfterRetreat(COpenBills cOpenBills, decimal Money, int msAmount)
         {
-            int n = sh.ExecuteNonQuery("update openbills o set obrealpay = obrealpay - $2, obclientpay = obclientpay - $2, obmoney = t.s, obpaymoney = round(t.s * o.obdiscount::numeric, 2) from (select coalesce(sum(msmoney), 0) as s from billconsume where obid = $1) t where o.obid = $1 and o.obrealpay >= $2",
+            int n = sh.ExecuteNonQuery("update openbills set obrealpay = obrealpay - $2, obclientpay = obclientpay - $2 where obid = $1 and obrealpay >= $2",
                 cOpenBills.obId, Money);
             if (n == 0) return false;
+            new CheckoutMethodDal(sh).Totals(cOpenBills.obId);
             new DBopPayType(sh).DBopPayTypeInsert(new CopPayType { obId = cOpenBills.obId, ptId = 1, opMoney = -Money });
             return true;
         }
