@@ -9,18 +9,21 @@ namespace DA
 {
     /// <summary>
     /// Payments and checkout of a bill. What is due is always worked out from the bill's lines:
-    /// obmoney = sum of billconsume.msmoney, obpaymoney = obmoney * obdiscount (2 decimals),
+    /// obmoney = sum of the bill's lines (billconsume, and front for a counter sale), obpaymoney = obmoney * obdiscount (2 decimals),
     /// paid = the six paid columns, leftpay = obpaymoney - paid.
     /// </summary>
     public class CheckoutMethodDal : DBBase
     {
+        /// <summary>Every bill line: table lines (billconsume) and counter-sale lines (front, qtid = the bill's obid).</summary>
+        private const string Lines = "(select obid, msmoney from billconsume union all select qtid, msmoney from front)";
+
         private const string StateSql =
             "select s.*, s.obpaymoney - s.paid as leftpay from (" +
             " select o.obid, o.rid, o.obstate, o.mid, o.obdiscount, t.obmoney," +
             " round(t.obmoney * o.obdiscount::numeric, 2) as obpaymoney," +
             " o.obrealpay + o.obbankpay + o.obcardpay + o.obpointpay + o.obcanjuan + o.obtuangou as paid," +
             " o.obrealpay, o.obbankpay, o.obcardpay, o.obpointpay, o.obcanjuan, o.obtuangou, o.obclientpay, o.obchange" +
-            " from openbills o, lateral (select coalesce(sum(b.msmoney), 0) as obmoney from billconsume b where b.obid = o.obid) t" +
+            " from openbills o, lateral (select coalesce(sum(b.msmoney), 0) as obmoney from " + Lines + " b where b.obid = o.obid) t" +
             " where o.obid = $1) s";
 
         public CheckoutMethodDal() { }
@@ -67,7 +70,7 @@ namespace DA
         /// <summary>Stores obmoney and obpaymoney as computed from the bill's lines and discount.</summary>
         internal void Totals(string obId)
         {
-            sh.ExecuteNonQuery("update openbills o set obmoney = t.s, obpaymoney = round(t.s * o.obdiscount::numeric, 2) from (select coalesce(sum(msmoney), 0) as s from billconsume where obid = $1) t where o.obid = $1", obId);
+            sh.ExecuteNonQuery("update openbills o set obmoney = t.s, obpaymoney = round(t.s * o.obdiscount::numeric, 2) from (select coalesce(sum(msmoney), 0) as s from " + Lines + " l where obid = $1) t where o.obid = $1", obId);
         }
 
         /// <summary>Cash: only what is left to pay is kept, the rest is added to obchange.</summary>

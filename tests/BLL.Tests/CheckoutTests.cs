@@ -57,6 +57,19 @@ namespace BLL.Tests
         }
 
         [Fact]
+        public void CounterSaleIsCheckedOutForItsLines()
+        {
+            string qt = BLLFront.BLLGetNewQT();
+            BLLOpenBills.BLLOpenBillsFront(new COpenBills { obId = qt, obType = "吧台", obTime = DateTime.Now });
+            int a = BLLMenus.BLLMenusInsert(new ProductSpu { msName = "可乐", msPrice = 5, msStock = 10 });
+            BLLFront.BLLFrontInsert(new CFront { qtId = qt, msId = a, msName = "可乐", msPrice = 5, msAmount = 3 }, new ProductSpu { msId = a, msAmount = 3 });
+            BLLFront.BLLFrontInsert(new CFront { qtId = qt, msId = a, msName = "可乐", msPrice = 5, msAmount = 1 }, new ProductSpu { msId = a, msAmount = 1 });
+            Assert.Equal("20.00", co.JudgeOrdersConsumption(new CheckoutMethod { obId = qt }));
+            Assert.Equal(5m, co.CheckOut(new CheckoutMethod { obId = qt, Money = 25 }));
+            Assert.Equal(20m, BLLOpenBills.BLLRealPay(DateTime.Today));
+        }
+
+        [Fact]
         public void MemberCardPaymentLowersBalanceAndIsRefusedWhenTooLow()
         {
             string ob = Bill("ZD202401010001");
