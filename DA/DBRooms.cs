@@ -89,9 +89,11 @@ namespace DA
             sh.ExecuteNonQuery("update rooms set rname = $1, rtid = $2, rseats = $3 where rid = $4", r.rName, r.rtId, r.rSeats, r.rId);
         }
 
+        /// <summary>Sets the room's state, bill and time; the bill it now holds names this room (换房).</summary>
         public void DBRoomsUpdateSY(CRooms r)
         {
-            sh.ExecuteNonQuery("update rooms set rstate = $1, robid = $2, rtime = $3 where rid = $4 or rname = $5",
+            sh.ExecuteNonQuery("with u as (update rooms set rstate = $1, robid = $2, rtime = $3 where rid = $4 or rname = $5 returning rid, robid)"
+                + " update openbills o set rid = u.rid from u where o.obid = u.robid",
                 r.rState, r.rObId, r.rTime, r.rId, r.rName);
         }
 

@@ -122,6 +122,7 @@ namespace BLL.Tests
                 new CBillConsume { obId = "ZD202401010001", msId = BLLMenus.BLLMenusInsert(new CashRegister.Common.Product.ProductSpu { msName = "茶", msPrice = 2 }), msName = "茶", msPrice = 2, msAmount = 3 });
             DataTable mx = BLLRooms.BLLRoomsGetKaiDangMingXi("A2").Tables[0];
             Assert.Equal(6m, mx.Rows.Cast<DataRow>().Single()["msmoney"]);
+            Assert.Equal("A2", BLLOpenBills.DBOpenBillsGetById("ZD202401010001").Tables[0].Rows[0]["rname"]);
             BLLRooms.BLLUpdateRooms("0", "A1");
             Assert.Null(BLLRooms.BLLRoomsTNameFHID("A1"));
             Assert.Empty(BLLRooms.BLLRoomsGetKaiDangMingXi("A1").Tables[0].Rows);
