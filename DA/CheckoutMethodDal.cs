@@ -106,6 +106,12 @@ namespace DA
             return Record(checkoutmethod, 5, "obtuangou", Check(checkoutmethod, 5), 0);
         }
 
+        /// <summary>Points (积分) paying part of the bill; the member's points are taken by DBMembers.PointReduce.</summary>
+        internal DataSet PointPayment(CheckoutMethod checkoutmethod)
+        {
+            return Record(checkoutmethod, 6, "obpointpay", Check(checkoutmethod, 6), 0);
+        }
+
         /// <summary>
         /// 结账: Money = cash handed over now; it must cover what is left to pay. Closes the bill,
         /// frees its room and returns the change to give back (obchange of the bill, which also

@@ -198,12 +198,26 @@ namespace DA
             return sh.Query<CMembers>(Select + "where m.mspell ilike '%' || $1 || '%' order by m.mid", spell);
         }
 
-        /// <summary>会员减积分: takes mPoint points off the card's member to pay bill obId. Returns
-        /// the rows changed: 1 when done, 0 (nothing taken) when the card is unknown or has fewer
-        /// points. obId only names the bill; the bill's own point payment is written by checkout.</summary>
+        /// <summary>会员减积分: takes mPoint points off the card's member and records them as bill
+        /// obId's point payment (one point pays one yuan), in one transaction. Returns the rows
+        /// changed: 1 when done, 0 (nothing taken) when the card is unknown or has fewer points, or
+        /// the bill is not open or has less than mPoint left to pay.</summary>
         public int PointReduce(string cardNum, int mPoint, string obId)
         {
-            return sh.ExecuteNonQuery("update members set mpoint = mpoint - $2 where mcardnum = $1 and mpoint >= $2 and $2 >= 0", cardNum, mPoint);
+            SqlHelpers tr = new SqlHelpers();
+            tr.BeginTransaction();
+            int n = tr.ExecuteNonQuery("update members set mpoint = mpoint - $2 where mcardnum = $1 and mpoint >= $2 and $2 >= 0", cardNum, mPoint);
+            try
+            {
+                if (n > 0) new CheckoutMethodDal(tr).PointPayment(new CheckoutMethod { obId = obId, Money = mPoint });
+            }
+            catch (InvalidOperationException)
+            {
+                tr.RollbackTransaction();
+                return 0;
+            }
+            tr.CommitTransaction();
+            return n;
         }
 
         /// <summary>Registers a member with these fields under a new HY id.</summary>

@@ -145,9 +145,21 @@ namespace BLL.Tests
             BLLMembers.BLLMemberPoint("HY0001", 99.9);
             BLLMembers.BLLMembersUpPoint("HY0001", 10);
             Assert.Equal(109, BLLMembers.BLLMembersQueryID().Single().mPoint);
-            Assert.Equal(0, BLLMembers.PointReduce("C1", 200, "ZD202401010001"));
-            Assert.Equal(1, BLLMembers.PointReduce("C1", 100, "ZD202401010001"));
-            Assert.Equal(9, BLLMembers.BLLMembersQueryID().Single().mPoint);
+            string ob = "ZD202401010001";
+            BLLOpenBills.BLLOpenBillsInsert(new COpenBills { obId = ob, obTime = DateTime.Now });
+            int a = BLLMenus.BLLMenusInsert(new CashRegister.Common.Product.ProductSpu { msName = "A", msPrice = 40, msStock = 5 });
+            BLLBillConsume.BLLBillConsumeInsertList(new CBillConsume { obId = ob, msId = a, msName = "A", msPrice = 40, msAmount = 2 }, new CashRegister.Common.Product.ProductSpu { msId = a, msAmount = 2 });
+            Assert.Equal(0, BLLMembers.PointReduce("C1", 200, ob)); // fewer points
+            Assert.Equal(0, BLLMembers.PointReduce("C1", 100, ob)); // more than the bill's 80
+            Assert.Equal(109, BLLMembers.BLLMembersQueryID().Single().mPoint);
+            Assert.Equal(1, BLLMembers.PointReduce("C1", 60, ob));
+            Assert.Equal(49, BLLMembers.BLLMembersQueryID().Single().mPoint);
+            var co = new CheckoutMethodBll();
+            Assert.Equal("20.00", co.JudgeOrdersConsumption(new CheckoutMethod { obId = ob }));
+            co.CheckOut(new CheckoutMethod { obId = ob, Money = 20 });
+            Assert.Equal(60m, BLLOpenBills.BLLGetPointPay(DateTime.Today));
+            Assert.Equal(0, BLLMembers.PointReduce("C1", 10, ob)); // bill closed
+            Assert.Equal(49, BLLMembers.BLLMembersQueryID().Single().mPoint);
         }
 
         [Fact]
