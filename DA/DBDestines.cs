@@ -46,7 +46,11 @@ namespace DA
 
         public void DBDestinesUpdate(CDestines d, int did)
         {
-            sh.ExecuteNonQuery("update destines set tname = $1, cname = $2, cphone = $3, dtime = $4, dpeople = $5, dremark = $6 where did = $7",
+            // a change of table moves the mark: the old table is freed if it was reserved, the new one reserved if it is free
+            sh.ExecuteNonQuery("with o as (select tname from destines where did = $7),"
+                + " u as (update destines set tname = $1, cname = $2, cphone = $3, dtime = $4, dpeople = $5, dremark = $6 where did = $7)"
+                + " update rooms r set rstate = case when r.rname = $1 then 2 else 0 end from o"
+                + " where o.tname <> $1 and ((r.rname = o.tname and r.rstate = 2) or (r.rname = $1 and r.rstate = 0))",
                 d.tName, d.cName, d.cPhone, d.dTime, d.dPeople, d.dRemark, did);
         }
     }

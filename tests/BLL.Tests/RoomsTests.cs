@@ -139,6 +139,7 @@ namespace BLL.Tests
             int a = NewType("大厅");
             NewRoom("A1", a);
             NewRoom("A2", a);
+            NewRoom("A3", a);
             Open("A2", "ZD202401010001");
             BLLDestines.BLLDestinesInsert(new CDestines { tName = "A1", cName = "张三", cPhone = "139", dTime = DateTime.Now, dPeople = 4 });
             BLLDestines.BLLDestinesInsert(new CDestines { tName = "A2", cName = "李四" });
@@ -151,6 +152,12 @@ namespace BLL.Tests
             d.cPhone = "138";
             BLLDestines.BLLDestinesUpdate(d, d.dId);
             Assert.Equal("138", BLLDestines.DBDestinesIDQuery("A1").Single().cPhone);
+            Assert.Equal(2, Room("A1").rState);
+            d.tName = "A3";
+            BLLDestines.BLLDestinesUpdate(d, d.dId);
+            Assert.Equal((0, 2), (Room("A1").rState, Room("A3").rState));
+            d.tName = "A1";
+            BLLDestines.BLLDestinesUpdate(d, d.dId);
 
             BLLDestines.BLLDestinesDelete("A1");
             BLLDestines.BLLDestinesDelete("A2");
