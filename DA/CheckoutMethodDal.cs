@@ -14,16 +14,13 @@ namespace DA
     /// </summary>
     public class CheckoutMethodDal : DBBase
     {
-        /// <summary>Every bill line: table lines (billconsume) and counter-sale lines (front, qtid = the bill's obid).</summary>
-        private const string Lines = "(select obid, msmoney from billconsume union all select qtid, msmoney from front)";
-
         private const string StateSql =
             "select s.*, s.obpaymoney - s.paid as leftpay from (" +
             " select o.obid, o.rid, o.obstate, o.mid, o.obdiscount, t.obmoney," +
             " round(t.obmoney * o.obdiscount::numeric, 2) as obpaymoney," +
             " o.obrealpay + o.obbankpay + o.obcardpay + o.obpointpay + o.obcanjuan + o.obtuangou as paid," +
             " o.obrealpay, o.obbankpay, o.obcardpay, o.obpointpay, o.obcanjuan, o.obtuangou, o.obclientpay, o.obchange" +
-            " from openbills o, lateral (select coalesce(sum(b.msmoney), 0) as obmoney from " + Lines + " b where b.obid = o.obid) t" +
+            " from openbills o, lateral (select coalesce(sum(b.msmoney), 0) as obmoney from " + DBOpenBills.Lines + " b where b.obid = o.obid) t" +
             " where o.obid = $1) s";
 
         public CheckoutMethodDal() { }
@@ -70,7 +67,7 @@ namespace DA
         /// <summary>Stores obmoney and obpaymoney as computed from the bill's lines and discount.</summary>
         internal void Totals(string obId)
         {
-            sh.ExecuteNonQuery("update openbills o set obmoney = t.s, obpaymoney = round(t.s * o.obdiscount::numeric, 2) from (select coalesce(sum(msmoney), 0) as s from " + Lines + " l where obid = $1) t where o.obid = $1", obId);
+            sh.ExecuteNonQuery("update openbills o set obmoney = t.s, obpaymoney = round(t.s * o.obdiscount::numeric, 2) from (select coalesce(sum(msmoney), 0) as s from " + DBOpenBills.Lines + " l where obid = $1) t where o.obid = $1", obId);
         }
 
         /// <summary>Cash: only what is left to pay is kept, the rest is added to obchange.</summary>

@@ -61,11 +61,14 @@ namespace DA
                 + "group by p.ptid, p.ptname order by p.ptid", args);
         }
 
+        /// <summary>Every bill line: table lines (billconsume) and counter-sale lines (front, qtid = the bill's obid).</summary>
+        internal const string Lines = "(select obid, msid, msname, msamount, msmoney from billconsume union all select qtid, msid, msname, msamount, msmoney from front)";
+
         /// <summary>Dish quantity and money of the checked-out bills matching filter (bill lines and front-desk lines), grouped by key.</summary>
         internal DataSet Dishes(string key, string filter, params object[] args)
         {
             return sh.ExecuteDataSet("select " + key + ", sum(l.msamount) as amount, sum(l.msmoney) as money from "
-                + "(select obid, msid, msname, msamount, msmoney from billconsume union all select qtid, msid, msname, msamount, msmoney from front) l "
+                + Lines + " l "
                 + "join openbills o on o.obid = l.obid left join menus m on m.msid = l.msid left join menutype t on t.mtid = m.mtid where "
                 + Paid + filter + " group by " + key + " order by " + key, args);
         }
