@@ -125,7 +125,6 @@ namespace DA
             if (kept > 0)
                 new DBopPayType(sh).DBopPayTypeInsert(new CopPayType { obId = checkmethod.obId, ptId = 1, opMoney = kept });
             Totals(checkmethod.obId);
-            sh.ExecuteNonQuery("update roomtype set rtusing = rtusing - 1 where rtusing > 0 and rtid in (select rtid from rooms where robid = $1)", checkmethod.obId);
             sh.ExecuteNonQuery("update rooms set rstate = 0, robid = null, rtime = null where robid = $1", checkmethod.obId);
             return (decimal)sh.ExecuteScalar("select obchange from openbills where obid = $1", checkmethod.obId);
         }

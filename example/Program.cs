@@ -61,6 +61,7 @@ class Program
         decimal due = decimal.Parse(checkout.JudgeOrdersConsumption(new CheckoutMethod { obId = zdId }), System.Globalization.CultureInfo.InvariantCulture);
         decimal cash = Math.Ceiling(due / 100) * 100;
         decimal change = checkout.CheckOut(new CheckoutMethod { obId = zdId, Money = cash, uName = "admin" });
+        BLLRoomsType.BLLRoomsTypeUpdateAmount(room.rtId, 2); // 2 结账
         Console.WriteLine($"应付 {due} 实收 {cash} 找零 {change}");
 
         Print("账单", BLLOpenBills.DBOpenBillsGetById(zdId));

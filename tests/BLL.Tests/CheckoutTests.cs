@@ -36,7 +36,11 @@ namespace BLL.Tests
             BLLRoomsType.BLLRoomsTypInsert(new CRoomType { rtName = "大厅" });
             int rtId = BLLRoomsType.BLLRoomsTypeQueryID("大厅");
             BLLRooms.BLLRoomsInsert(new CRooms { rName = "A1", rtId = rtId }, rtId, 1);
-            CRooms room = BLLRooms.BLLRoomsZY()[0];
+            BLLRooms.BLLRoomsInsert(new CRooms { rName = "A2", rtId = rtId }, rtId, 1);
+            CRooms room = BLLRooms.BLLRoomsZY()[0], other = BLLRooms.BLLRoomsZY()[1];
+            BLLOpenBills.BLLOpenBillsInsertRoomsUpdate(new COpenBills { obId = "ZD202401010002", rId = other.rId, obPeople = 1 },
+                new CRooms { rId = other.rId, rState = 1, rObId = "ZD202401010002", rTime = DateTime.Now });
+            BLLRoomsType.BLLRoomsTypeUpdateAmount(rtId, 0);
             string ob = "ZD202401010001";
             BLLOpenBills.BLLOpenBillsInsertRoomsUpdate(new COpenBills { obId = ob, rId = room.rId, obPeople = 2 },
                 new CRooms { rId = room.rId, rState = 1, rObId = ob, rTime = DateTime.Now });
@@ -51,7 +55,8 @@ namespace BLL.Tests
             Assert.Equal(1, Q("select obstate from openbills where obid = $1 and obendtime is not null and obpeople = 4", ob));
             Assert.Equal(72m, Q("select obrealpay from openbills where obpaymoney = 72 and obmoney = 80 and obclientpay = 100 and obchange = 28"));
             Assert.Equal(0, Q("select rstate from rooms where robid is null"));
-            Assert.Equal(0, Q("select rtusing from roomtype"));
+            BLLRoomsType.BLLRoomsTypeUpdateAmount(rtId, 2);
+            Assert.Equal(1, Q("select rtusing from roomtype"));
             Assert.Equal("0.00", co.JudgeOrdersConsumption(new CheckoutMethod { obId = ob }));
             Assert.Throws<InvalidOperationException>(() => co.CheckOut(new CheckoutMethod { obId = ob, Money = 100 }));
         }
