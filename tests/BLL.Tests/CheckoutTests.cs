@@ -37,7 +37,8 @@ namespace BLL.Tests
             int rtId = BLLRoomsType.BLLRoomsTypeQueryID("大厅");
             BLLRooms.BLLRoomsInsert(new CRooms { rName = "A1", rtId = rtId }, rtId, 1);
             BLLRooms.BLLRoomsInsert(new CRooms { rName = "A2", rtId = rtId }, rtId, 1);
-            CRooms room = BLLRooms.BLLRoomsZY()[0], other = BLLRooms.BLLRoomsZY()[1];
+            var free = BLLRooms.BLLRoomsZY();
+            CRooms room = free[0], other = free[1];
             BLLOpenBills.BLLOpenBillsInsertRoomsUpdate(new COpenBills { obId = "ZD202401010002", rId = other.rId, obPeople = 1 },
                 new CRooms { rId = other.rId, rState = 1, rObId = "ZD202401010002", rTime = DateTime.Now });
             BLLRoomsType.BLLRoomsTypeUpdateAmount(rtId, 0);
