@@ -127,6 +127,7 @@ namespace DA
             return list;
         }
 
+        /// <summary>Rolls back a transaction still open (none after CommitTransaction) and closes its connection.</summary>
         public void Dispose()
         {
             RollbackTransaction();

@@ -32,9 +32,9 @@ namespace BLL
         /// </summary>
         public static void BLLBillConsumeInsertList(CBillConsume cbll, CMenus cm)
         {
-            SqlHelpers sh = new SqlHelpers();
-            DBBillConsume dbb = new DBBillConsume(sh);
-            DBMenus dbm = new DBMenus(sh);
+            using SqlHelpers sh = new SqlHelpers();
+            using DBBillConsume dbb = new DBBillConsume(sh);
+            using DBMenus dbm = new DBMenus(sh);
             try
             {
                 // Begin before the first write so the item row and the stock change cannot be

@@ -37,10 +37,10 @@ namespace BLL
         {
             // One helper is handed to both data objects; BeginTransaction must come before both
             // writes and CommitTransaction only after both have returned.
-            SqlHelpers sqlhelper = new SqlHelpers();
+            using SqlHelpers sqlhelper = new SqlHelpers();
 
-            DBBillConsume billconsume = new DBBillConsume(sqlhelper);
-            DBMenus menu = new DBMenus(sqlhelper);
+            using DBBillConsume billconsume = new DBBillConsume(sqlhelper);
+            using DBMenus menu = new DBMenus(sqlhelper);
             try
             {
                 sqlhelper.BeginTransaction();

@@ -19,9 +19,9 @@ namespace BLL
         {
             // One SqlHelpers is shared by both data objects so the bill insert and the stock
             // update run in the same transaction.
-            SqlHelpers sh = new SqlHelpers();
-            DBFront dbf = new DBFront(sh);
-            DBMenus dbm = new DBMenus(sh);
+            using SqlHelpers sh = new SqlHelpers();
+            using DBFront dbf = new DBFront(sh);
+            using DBMenus dbm = new DBMenus(sh);
             try
             {
                 // Start the transaction before either write so a failure in the stock update
@@ -29,7 +29,7 @@ namespace BLL
                 sh.BeginTransaction();
                 dbf.DBFrontInsert(f);
                 dbm.DBMenusUpdataStock(m);
-                // Commit only after both writes succeed; neither object is disposed here.
+                // Commit only after both writes succeed; the using declarations dispose all three objects.
                 sh.CommitTransaction();
             }
             catch (Exception)

@@ -22,11 +22,11 @@ namespace BLL
         public static void BLLFrontInsert(CFront f,ProductSpu m )
         {
             //要报错的话就一点报错 
-            SqlHelpers sqlhelper = new SqlHelpers();
+            using SqlHelpers sqlhelper = new SqlHelpers();
             // Both data objects take the same helper, so their writes fall under the transaction
             // begun below.
-            DBFront dbfront = new DBFront(sqlhelper);
-            DBMenus menu = new DBMenus(sqlhelper);
+            using DBFront dbfront = new DBFront(sqlhelper);
+            using DBMenus menu = new DBMenus(sqlhelper);
             try
             {
                 sqlhelper.BeginTransaction();

@@ -2,8 +2,8 @@
  * Handles the dish catalogue and reports through DBMenus. It lists and searches dishes, reads
  * tastes, changes stock, builds sales reports for a date range, for today and for history, and
  * inserts and updates dishes. It also lists, deletes and inserts suppliers. Most methods open a
- * DBMenus in a using block and return its result unchanged. The three supplier methods create a
- * DBMenus and call it directly.
+ * DBMenus in a using block and return its result unchanged. The three supplier methods hold theirs
+ * in a using declaration.
  */
 using System;
 using System.Data;
@@ -298,20 +298,20 @@ namespace BLL
         //============查询供应商
         public static DataSet BLLQueryGys(string name)
         {
-            DBMenus menu = new DBMenus();
+            using DBMenus menu = new DBMenus();
             // Passes the supplier name to QueryGys and returns its DataSet.
             return menu.QueryGys(name);
         }
 
         public static void BLLDelGys(int fsid)
         {
-            DBMenus menu = new DBMenus();
+            using DBMenus menu = new DBMenus();
             menu.DelGys(fsid);
         }
 
         public static void InsertNewGys(string fsName,string fsLinkman,string fsLinkphone,string fsAddress,string fsRemark)
         {
-            DBMenus menu = new DBMenus();
+            using DBMenus menu = new DBMenus();
             // The supplier fields are passed as separate strings in the order the data layer takes
             // them.
             menu.InsertNewGys(fsName, fsLinkman, fsLinkphone, fsAddress, fsRemark);

@@ -227,17 +227,17 @@ namespace BLL
         /// </summary>
         public static void BLLOpenBillsInsertRoomsUpdate(COpenBills op, CRooms r)
         {
-            SqlHelpers shl = new SqlHelpers();
-            DBOpenBills dbp = new DBOpenBills(shl);
-            DBRooms dbr = new DBRooms(shl);
+            using SqlHelpers shl = new SqlHelpers();
+            using DBOpenBills dbp = new DBOpenBills(shl);
+            using DBRooms dbr = new DBRooms(shl);
             try
             {
                 // Begin before both writes; if the room update throws, the commit below is never
                 // reached.
                 shl.BeginTransaction();
-                dbp.DBOpenBillsInsert(op);
+                if (!dbp.DBOpenBillsInsert(op)) throw new InvalidOperationException("bill " + op.obId + " not inserted");
                 dbr.DBRoomsUpdateSY(r);
-                // Reached only when both the insert and the room update returned without throwing.
+                // Reached only when the insert returned true and the room update returned without throwing.
                 shl.CommitTransaction();
             }
             catch (Exception)
@@ -672,24 +672,24 @@ namespace BLL
         }
 
         /// <summary>
-        /// Calls DBBillAvgMsMoneyAcount, the method without People in its name.
+        /// Calls DBBillAvgMsMoneyAcountPeople, the method of the same name.
         /// </summary>
         public static DataSet BllBillAvgMsMoneyAcountPeople(DateTime dt)
         {
             using (DBOpenBills dbp = new DBOpenBills())
             {
-                return dbp.DBBillAvgMsMoneyAcount(dt);
+                return dbp.DBBillAvgMsMoneyAcountPeople(dt);
             }
         }
 
         /// <summary>
-        /// Calls DBBillAvgMsMoneyAcountPeople; this pairing is the reverse of the method above.
+        /// Calls DBBillAvgMsMoneyAcount, as the History pair calls its namesakes.
         /// </summary>
         public static DataSet BllBillAvgMsMoneyAcount(DateTime dt)
         {
             using (DBOpenBills dbp = new DBOpenBills())
             {
-                return dbp.DBBillAvgMsMoneyAcountPeople(dt);
+                return dbp.DBBillAvgMsMoneyAcount(dt);
             }
         }
 

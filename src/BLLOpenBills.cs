@@ -238,16 +238,16 @@ namespace BLL
         {
             // One SqlHelpers is shared by both data objects, so the bill insert and the room
             // update run on the transaction begun on it.
-            SqlHelpers sh = new SqlHelpers();
-            DBOpenBills dbob = new DBOpenBills(sh);
-            DBRooms dbr = new DBRooms(sh);
+            using SqlHelpers sh = new SqlHelpers();
+            using DBOpenBills dbob = new DBOpenBills(sh);
+            using DBRooms dbr = new DBRooms(sh);
 
             try
             {
                 // Begun before either write, so both writes happen inside it.
                 sh.BeginTransaction();
-                // Its bool result is not read, so only an exception keeps the commit from running.
-                dbob.DBOpenBillsInsert(op);           
+                // A false result is a failed insert: thrown, so the room update is never committed.
+                if (!dbob.DBOpenBillsInsert(op)) throw new InvalidOperationException("bill " + op.obId + " not inserted");
                 // Runs only after the bill insert has returned.
                 dbr.DBRoomsUpdateSY(r);               
                 // Reached only when both calls return normally.
@@ -706,14 +706,14 @@ namespace BLL
         {
             using (DBOpenBills dbog = new DBOpenBills())
             {
-                return dbog.DBBillAvgMsMoneyAcount(dt);
+                return dbog.DBBillAvgMsMoneyAcountPeople(dt);
             }
         }
         public static DataSet BllBillAvgMsMoneyAcount(DateTime dt)
         {
             using (DBOpenBills dbog = new DBOpenBills())
             {
-                return dbog.DBBillAvgMsMoneyAcountPeople(dt);
+                return dbog.DBBillAvgMsMoneyAcount(dt);
             }
         }
         public static DataSet BllBillAvgMsMoneyAcountHistory(DateTime dt)

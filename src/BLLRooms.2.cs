@@ -76,9 +76,9 @@ namespace BLL
         {
             //使用DA层中的事务处理类SqlHelpers中的BeginTransaction和CommitTransaction方法处理事务
             //处理事务时需要将增删改的DBRooms类，DBBillComsume类中的构造方法SqlHelpers公开化
-            SqlHelpers sqlh = new SqlHelpers();
-            DBRooms dr = new DBRooms(sqlh);
-            DBBillConsume dbb = new DBBillConsume(sqlh);
+            using SqlHelpers sqlh = new SqlHelpers();
+            using DBRooms dr = new DBRooms(sqlh);
+            using DBBillConsume dbb = new DBBillConsume(sqlh);
             try
             {
                 sqlh.BeginTransaction();
@@ -132,9 +132,9 @@ namespace BLL
         {
             //使用sqlhelpers类中的开启和提交事务
             //做增删改操作时需要将构建参数改为公共的
-            SqlHelpers sqlh = new SqlHelpers();
-            DBRooms dr = new DBRooms(sqlh);
-            DBRoomsType drt = new DBRoomsType(sqlh);
+            using SqlHelpers sqlh = new SqlHelpers();
+            using DBRooms dr = new DBRooms(sqlh);
+            using DBRoomsType drt = new DBRoomsType(sqlh);
             try
             {
                 sqlh.BeginTransaction();
@@ -165,9 +165,9 @@ namespace BLL
         /// <param name="rId"></param>
         public static void BLLRoomsDelete(int rId, int rtid, int type)
         {
-            SqlHelpers sqlh = new SqlHelpers();
-            DBRooms dbr = new DBRooms(sqlh);
-            DBRoomsType drt = new DBRoomsType(sqlh);
+            using SqlHelpers sqlh = new SqlHelpers();
+            using DBRooms dbr = new DBRooms(sqlh);
+            using DBRoomsType drt = new DBRoomsType(sqlh);
             try
             {
                 sqlh.BeginTransaction();

@@ -84,9 +84,9 @@ namespace BLL
         /// <param name="cbll"></param>
         public static void BLLRoomsRoomsType(CRooms cr, CBillConsume cbll)
         {
-            DA.SqlHelpers sqlh = new DA.SqlHelpers();
-            DA.DBRooms dbt = new DBRooms(sqlh);
-            DA.DBBillConsume dbbl = new DA.DBBillConsume(sqlh);
+            using DA.SqlHelpers sqlh = new DA.SqlHelpers();
+            using DA.DBRooms dbt = new DBRooms(sqlh);
+            using DA.DBBillConsume dbbl = new DA.DBBillConsume(sqlh);
 
             try
             {
@@ -145,9 +145,9 @@ namespace BLL
         /// <param name="Type"></param>
         public static void BLLRoomsInsert(CRooms r, int rtId, int Type)
         {
-            SqlHelpers sqlh = new SqlHelpers();
-            DBRooms dbRooms = new DBRooms(sqlh);
-            DBRoomsType dbRoomsType = new DBRoomsType(sqlh);
+            using SqlHelpers sqlh = new SqlHelpers();
+            using DBRooms dbRooms = new DBRooms(sqlh);
+            using DBRoomsType dbRoomsType = new DBRoomsType(sqlh);
 
             try
             {
@@ -184,9 +184,9 @@ namespace BLL
         public static void BLLRoomsDelete(int rId, int rtid, int type)
         {
 
-            SqlHelpers sqlh = new DA.SqlHelpers();
-            DBRooms dbtb = new DBRooms(sqlh);
-            DBRoomsType dbtp = new DBRoomsType(sqlh);
+            using SqlHelpers sqlh = new DA.SqlHelpers();
+            using DBRooms dbtb = new DBRooms(sqlh);
+            using DBRoomsType dbtp = new DBRoomsType(sqlh);
 
             try
             {

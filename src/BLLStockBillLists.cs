@@ -17,9 +17,9 @@ namespace BLL
         {
             // Shared by both data objects, so the line insert and the stock change run in the one
             // transaction begun on it.
-            SqlHelpers sh = new SqlHelpers();
-            DBStockBillLists dbm = new DBStockBillLists(sh);
-            DBMenus dbme = new DBMenus(sh);
+            using SqlHelpers sh = new SqlHelpers();
+            using DBStockBillLists dbm = new DBStockBillLists(sh);
+            using DBMenus dbme = new DBMenus(sh);
 
             try
             {

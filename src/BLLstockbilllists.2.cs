@@ -17,9 +17,9 @@ namespace BLL
         {
             //使用sqlhelpers类中的开启和提交事务
             //做增删改操作时需要将构建参数改为公共的
-            SqlHelpers sqlh = new SqlHelpers();
-            DBStockBillLists dsbl = new DBStockBillLists(sqlh);
-            DBMenus db = new DBMenus(sqlh);
+            using SqlHelpers sqlh = new SqlHelpers();
+            using DBStockBillLists dsbl = new DBStockBillLists(sqlh);
+            using DBMenus db = new DBMenus(sqlh);
             try
             {
                 sqlh.BeginTransaction();
