@@ -111,7 +111,7 @@ namespace BLL
                 DataSet ds = BLLMembersCardNumQuery(mmId);
                 strCardNum = ds.Tables[0].Rows[0]["mCardNum"].ToString();
             }
-            catch { }
+            catch (IndexOutOfRangeException) { }
             return strCardNum;
         }
         public static string GetCarMoneyByCardNum(string mmId)
@@ -122,7 +122,7 @@ namespace BLL
                 DataSet ds = BLLMembersCardNumQuery(mmId);
                 strmMoney = ds.Tables[0].Rows[0]["mMoney"].ToString();
             }
-            catch { }
+            catch (IndexOutOfRangeException) { }
             return strmMoney;
         }
         public static string GetCarMoneyByCardNum2(string mmId)
@@ -133,7 +133,7 @@ namespace BLL
                 DataSet ds = BLLMembersCardNumQuery2(mmId);
                 strmMoney = ds.Tables[0].Rows[0]["mMoney"].ToString();
             }
-            catch { }
+            catch (IndexOutOfRangeException) { }
             return strmMoney;
         }
 
@@ -145,7 +145,7 @@ namespace BLL
                 DataSet ds = BLLMembersCardNumQuery2(mmId);
                 strCardNum = ds.Tables[0].Rows[0]["mCardNum"].ToString();
             }
-            catch { }
+            catch (IndexOutOfRangeException) { }
             return strCardNum;
         }
 

@@ -4,7 +4,7 @@
  * transfers, address and state updates, and a combined insert of a member with a top-up. Each
  * forwarding method opens and disposes its own DBMembers. Four helpers, GetmCardNum,
  * GetCarMoneyByCardNum and their 2 variants, call a card query and read one field from the first
- * row. On any failure they return a default string instead.
+ * row. When there is no row they return a default string instead; other errors reach the caller.
  */
 using System;
 using System.Data;
@@ -87,33 +87,33 @@ namespace BLL
 
         public static string GetmCardNum(string mmId)
         {
-            // Returned as is if the query fails or has no rows, so an empty string covers both not
-            // found and error.
+            // Returned as is if the query has no rows, so an empty string means not found; a failed
+            // query throws to the caller.
             string mCardNum = "";
             try
             {
                 // The argument, named mmId, is passed as the card-number argument of
                 // BLLMembersCardNumQuery.
                 DataSet ds = BLLMembersCardNumQuery(mmId);
-                // Only the first row is read; an empty result throws on Rows[0], and the empty
-                // catch swallows that.
+                // Only the first row is read; an empty result throws on Rows[0], and the catch
+                // takes only that.
                 mCardNum = ds.Tables[0].Rows[0]["mCardNum"].ToString();
             }
-            catch { }
+            catch (IndexOutOfRangeException) { }
             return mCardNum;
         }
 
         public static string GetCarMoneyByCardNum(string mmId)
         {
-            // Starts as the string "0", so a failed lookup shows a zero balance rather than an
-            // empty string.
+            // Starts as the string "0", so a card that is not found shows a zero balance rather
+            // than an empty string.
             string CarMoney = "0";
             try
             {
                 DataSet ds = BLLMembersCardNumQuery(mmId);
                 CarMoney = ds.Tables[0].Rows[0]["mMoney"].ToString();
             }
-            catch { }
+            catch (IndexOutOfRangeException) { }
             return CarMoney;
         }
 
@@ -128,7 +128,7 @@ namespace BLL
                 DataSet ds = BLLMembersCardNumQuery2(mmId);
                 CarMoney = ds.Tables[0].Rows[0]["mMoney"].ToString();
             }
-            catch { }
+            catch (IndexOutOfRangeException) { }
             return CarMoney;
         }
         public static string GetmCardNum2(string mmId)
@@ -139,7 +139,7 @@ namespace BLL
                 DataSet ds = BLLMembersCardNumQuery2(mmId);
                 mCardNum = ds.Tables[0].Rows[0]["mCardNum"].ToString();
             }
-            catch { }
+            catch (IndexOutOfRangeException) { }
             return mCardNum;
         }
 

@@ -334,7 +334,7 @@ namespace BLL
         /// <returns></returns>
         public static DataSet BLLQueryGys(string name)
         {
-            DBMenus dm = new DBMenus();
+            using DBMenus dm = new DBMenus();
             return dm.QueryGys(name);
         }
         /// <summary>
@@ -344,7 +344,7 @@ namespace BLL
         /// <returns></returns>
         public static void BLLDelGys(int fsid)
         {
-            DBMenus dm = new DBMenus();
+            using DBMenus dm = new DBMenus();
             dm.DelGys(fsid);
         }
 
@@ -362,7 +362,7 @@ namespace BLL
           string fsAddress,
           string fsRemark)
         {
-            DBMenus dm = new DBMenus();
+            using DBMenus dm = new DBMenus();
             dm.InsertNewGys(fsName, fsLinkman, fsLinkphone, fsAddress, fsRemark);
         }
         //-------------
