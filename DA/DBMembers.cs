@@ -204,7 +204,8 @@ namespace DA
         /// the bill is not open or has less than mPoint left to pay.</summary>
         public int PointReduce(string cardNum, int mPoint, string obId)
         {
-            SqlHelpers tr = new SqlHelpers();
+            // disposing rolls back whatever is not committed, the points taken included
+            using SqlHelpers tr = new SqlHelpers();
             tr.BeginTransaction();
             int n = tr.ExecuteNonQuery("update members set mpoint = mpoint - $2 where mcardnum = $1 and mpoint >= $2 and $2 >= 0", cardNum, mPoint);
             try
@@ -213,7 +214,6 @@ namespace DA
             }
             catch (InvalidOperationException)
             {
-                tr.RollbackTransaction();
                 return 0;
             }
             tr.CommitTransaction();
