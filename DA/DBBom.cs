@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using CashRegister.Common;
-using CashRegister.Common.Product;
 
 namespace DA
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using CashRegister.Common;
-using CashRegister.Common.Product;
 
 namespace DA
 {

@@ -8,7 +8,6 @@
 using CashRegister.Common;
 using System.Collections.Generic;
 using DA;
-using CashRegister.Common.Product;
 
 namespace BLL
 {

@@ -10,7 +10,6 @@ using DA;
 
 namespace BLL
 {
-    using SqlHelper = DA.SqlHelpers;
   public   class BLLMemberPayBills
     {
       /// <summary>

@@ -6,7 +6,6 @@
 using System.Collections.Generic;
 using DA;
 using CashRegister.Common.Product;
-using CashRegister.Common;
 
 namespace BLL
 {

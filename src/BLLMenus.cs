@@ -7,7 +7,6 @@
  */
 using System;
 using System.Data;
-using CashRegister.Common;
 using System.Collections.Generic;
 using CashRegister.Common.Product;
 using DA;

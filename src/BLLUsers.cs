@@ -1,6 +1,5 @@
 using CashRegister.Common;
 using System.Data;
-using System.Security.Cryptography;
 using DA;
 
 namespace BLL

@@ -1,6 +1,5 @@
 using System.Data;
 using CashRegister.Common;
-using System.Security.Cryptography;
 
 namespace BLL
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using BLL;
 using CashRegister.Common;
 using Xunit;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using BLL;
 using CashRegister.Common;
 using CashRegister.Common.Product;
 using Xunit;
