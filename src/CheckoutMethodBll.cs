@@ -3,11 +3,7 @@ namespace BLL
 {
 	public class CheckoutMethodBll
 	{
-		private CashRegister.Common.COpenBills copenbills = new CashRegister.Common.COpenBills();
-		private CashRegister.Common.CheckoutMethod checkoutmethod = new CashRegister.Common.CheckoutMethod();
 		private DA.CheckoutMethodDal checkoutmethodDal = new DA.CheckoutMethodDal();
-		string sql;
-		DA.SqlHelpers sqlh;
 		/// <summary>
 		/// 现金支付
 		/// </summary>
