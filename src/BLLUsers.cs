@@ -8,8 +8,7 @@ namespace BLL
     {
         public DataSet BllRoleSerch()
          {
-             DataSet role = new DBUsers().DBRolesSearch();
-             return role;
+             return new DBUsers().DBRolesSearch();
          }
          public DataSet BllUserSearch()
          {

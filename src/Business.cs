@@ -25,12 +25,10 @@ namespace BLL
                 if (String.IsNullOrEmpty(str))
                     return null;
                 int num = Convert.ToInt32(str.Trim());
-                string x = num.ToString();
-                return x;
+                return num.ToString();
             }
-            catch (Exception error)
+            catch (Exception)
             {
-                string errorStr = error.ToString();
                 return null;
             }
         }
@@ -41,12 +39,10 @@ namespace BLL
                 if (String.IsNullOrEmpty(str))
                     return null;
                 DateTime newTime = Convert.ToDateTime(str.Trim());
-                string x = newTime.ToString();
-                return x;
+                return newTime.ToString();
             }
-            catch (Exception error)
+            catch (Exception)
             {
-                string errorStr = error.ToString();
                 return null;
             }
         }

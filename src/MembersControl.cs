@@ -19,8 +19,7 @@ namespace BLL
         {
             try
             {
-                List<MemberGrade> mgList = memberGradeMap.GetAllColumns();
-                return mgList;
+                return memberGradeMap.GetAllColumns();
             }
            catch{
                 return null;
