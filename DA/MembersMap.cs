@@ -39,10 +39,10 @@ namespace DA
             return sh.ExecuteDataSet(DBMembers.Select + "order by m.mid");
         }
 
-        /// <summary>The members of grade Hasqid (an integer as text).</summary>
-        public DataSet GetDataSet(string Hasqid)
+        /// <summary>The members of grade mgId (an integer as text).</summary>
+        public DataSet GetDataSet(string mgId)
         {
-            return sh.ExecuteDataSet(DBMembers.Select + "where m.mgid = $1 order by m.mid", int.Parse(Hasqid));
+            return sh.ExecuteDataSet(DBMembers.Select + "where m.mgid = $1 order by m.mid", int.Parse(mgId));
         }
 
         /// <summary>Inserts the member (a new HY id when it has none); returns the rows inserted.</summary>

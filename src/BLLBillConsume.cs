@@ -17,9 +17,9 @@ namespace BLL
     {
         public static string BLLBillConsumeGetZdId()
         {
-            using (DBBillConsume newdbbillconsume = new DBBillConsume())
+            using (DBBillConsume billconsume = new DBBillConsume())
             {
-                return newdbbillconsume.DBBillConsumeGetZdId();
+                return billconsume.DBBillConsumeGetZdId();
             }
         }
         public static DataSet BLLBillConsumeIDMingXi(string _zdid)
@@ -59,11 +59,11 @@ namespace BLL
         //菜谱明细删掉后要加回库存
         public static void BLLBillConsumeDeleteList(string zdId, int msId,DateTime msTime)
         {
-            using (DBBillConsume newdbbillconsumeerlist = new DBBillConsume())
+            using (DBBillConsume billconsume = new DBBillConsume())
             {
                 // A line is picked out by bill id, dish id and time together, the same three keys
                 // the remark update below uses.
-                newdbbillconsumeerlist.DBBillConsumeDeleteList(zdId, msId, msTime);
+                billconsume.DBBillConsumeDeleteList(zdId, msId, msTime);
             }
         }
         public static void BLlBillConsumeRemark(string remark, string zdId, int msId,DateTime msTime)

@@ -124,9 +124,9 @@ namespace BLL
         /// <param name="productId"></param>
         public static void BLLDepotQtyDelete(int productId)
         {
-            using (DBDepot newdbbdepot = new DBDepot())
+            using (DBDepot db = new DBDepot())
             {
-                newdbbdepot.DBDepotQtyDelete(productId);
+                db.DBDepotQtyDelete(productId);
             }
         }
 

@@ -107,29 +107,29 @@ namespace BLL
         {
             // Starts as the string "0", so a card that is not found shows a zero balance rather
             // than an empty string.
-            string CarMoney = "0";
+            string cardMoney = "0";
             try
             {
                 DataSet ds = BLLMembersCardNumQuery(mmId);
-                CarMoney = ds.Tables[0].Rows[0]["mMoney"].ToString();
+                cardMoney = ds.Tables[0].Rows[0]["mMoney"].ToString();
             }
             catch (IndexOutOfRangeException) { }
-            return CarMoney;
+            return cardMoney;
         }
 
 
         public static string GetCarMoneyByCardNum2(string mmId)
         {
-            string CarMoney = "0";
+            string cardMoney = "0";
             try
             {
                 // Same as GetCarMoneyByCardNum but reads through BLLMembersCardNumQuery2, which
                 // uses DBMembersQuery2.
                 DataSet ds = BLLMembersCardNumQuery2(mmId);
-                CarMoney = ds.Tables[0].Rows[0]["mMoney"].ToString();
+                cardMoney = ds.Tables[0].Rows[0]["mMoney"].ToString();
             }
             catch (IndexOutOfRangeException) { }
-            return CarMoney;
+            return cardMoney;
         }
         public static string GetmCardNum2(string mmId)
         {
@@ -146,17 +146,17 @@ namespace BLL
 
         public static DataSet BLLMembersDJQuery(string mgName)
         {
-            using (DBMembers mg = new DBMembers())
+            using (DBMembers db = new DBMembers())
             {
-                return mg.DBMemberDJsQuery(mgName);
+                return db.DBMemberDJsQuery(mgName);
             }
         }
 
         public static DataSet BLLMembersNameQuery(string mgName)
         {
-            using (DBMembers mg = new DBMembers())
+            using (DBMembers db = new DBMembers())
             {
-                return mg.DBMemberNamesQuery(mgName);
+                return db.DBMemberNamesQuery(mgName);
             }
         }
         public static DataSet BLLMembersCardNumQuery2(string mmId)
@@ -169,9 +169,9 @@ namespace BLL
 
         public static List<CMembers> BLLMembersQueryID()
         {
-            using (DBMembers mg = new DBMembers())
+            using (DBMembers db = new DBMembers())
             {
-                return mg.DBMembersQueryID();
+                return db.DBMembersQueryID();
             }
         }
 
@@ -189,25 +189,25 @@ namespace BLL
 
         public static void BLLMemberInsert(CMembers m)
         {
-            using (DBMembers mg = new DBMembers())
+            using (DBMembers db = new DBMembers())
             {
-                mg.DBMemberInsert(m);
+                db.DBMemberInsert(m);
             }
         }
 
         public static void BLLMemberUpdate(CMembers m)
         {
-            using (DBMembers mg = new DBMembers())
+            using (DBMembers db = new DBMembers())
             {
-                mg.DBMemberUpdate(m);
+                db.DBMemberUpdate(m);
             }
         }
 
         public static void BLLMembersDelete(string mId)
         {
-            using (DBMembers mg = new DBMembers())
+            using (DBMembers db = new DBMembers())
             {
-                mg.DBMembersDelete(mId);
+                db.DBMembersDelete(mId);
             }
         }
 
@@ -221,17 +221,17 @@ namespace BLL
 
         public static void BLLMembersUpPoint(string mId, int point)
         {
-            using (DBMembers mg = new DBMembers())
+            using (DBMembers db = new DBMembers())
             {
-                mg.DBMembersUpPoint(mId, point);
+                db.DBMembersUpPoint(mId, point);
             }
         }
 
         public static bool BLLMembersUpState(string mId, string mState)
         {
-            using (DBMembers mg = new DBMembers())
+            using (DBMembers db = new DBMembers())
             {
-                return mg.DBMembersUpState(mId, mState);
+                return db.DBMembersUpState(mId, mState);
             }
         }
 
@@ -241,9 +241,9 @@ namespace BLL
         /// </summary>
         public static bool BLLMembersUpMoney(string mId, double money)
         {
-            using (DBMembers mg = new DBMembers())
+            using (DBMembers db = new DBMembers())
             {
-                return mg.DBMembersUpMoney(mId, money);
+                return db.DBMembersUpMoney(mId, money);
             }
         }
 
@@ -300,19 +300,19 @@ namespace BLL
         /// </summary>
         public static void SureLoad(string cardNum,string name,string nameSpell,string telephone,string sex)
         { 
-            using(DBMembers newDBMembers = new DBMembers())
+            using(DBMembers db = new DBMembers())
             {
-                newDBMembers.SureLoad(cardNum,name,nameSpell,telephone,sex);
+                db.SureLoad(cardNum,name,nameSpell,telephone,sex);
             }
         }
 
         public static int PointReduce(string cardNum, int mPoint, string obId)
         { 
-            using(DBMembers newDBmembers = new DBMembers())
+            using(DBMembers db = new DBMembers())
             {
                 // Returns the data layer's integer for deducting mPoint from the member with
                 // cardNum, passing obId along.
-                return newDBmembers.PointReduce(cardNum, mPoint,obId);
+                return db.PointReduce(cardNum, mPoint,obId);
             }
         }
     }

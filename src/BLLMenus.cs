@@ -20,18 +20,18 @@ namespace BLL
         /// </summary>
         public static List<ProductSpu> BLLMenusQuery()
         {
-            using (DBMenus sySql = new DBMenus())
+            using (DBMenus menus = new DBMenus())
             {
-                return sySql.DBMenusQuery();
+                return menus.DBMenusQuery();
             }
         }
 
         //查询菜品的ID
         public static int BLLMenusNameQueryID(int typeid, string msName)
         {
-            using (DBMenus sySql = new DBMenus())
+            using (DBMenus menus = new DBMenus())
             {
-                return sySql.DBMenusNameQueryID(typeid, msName);
+                return menus.DBMenusNameQueryID(typeid, msName);
             }
         }
         //查询菜转化
@@ -57,9 +57,9 @@ namespace BLL
         //通过菜品类型的ID查询菜单
         public static List<ProductSpu> BLLMenusTypeQueryID(int mtId)
         {
-            using (DBMenus sySql = new DBMenus())
+            using (DBMenus menus = new DBMenus())
             {
-                return sySql.DBMenusTypeQueryID(mtId);
+                return menus.DBMenusTypeQueryID(mtId);
             }
         }
 
@@ -68,24 +68,24 @@ namespace BLL
         /// </summary>
         public static List<ProductSpu> BLLMenusIDQueryID(int msId)
         {
-            using (DBMenus sySql = new DBMenus())
+            using (DBMenus menus = new DBMenus())
             {
-                return sySql.DBMenusIDQueryID(msId);
+                return menus.DBMenusIDQueryID(msId);
             }
         }
         public static void DBMenusDelete(int msId)
         {
-            using (DBMenus sySql = new DBMenus())
+            using (DBMenus menus = new DBMenus())
             {
-                sySql.DBMenusDelete(msId);
+                menus.DBMenusDelete(msId);
             }
         }
 
         public static DataSet BLLTasteQueryID(int msId)
         {
-            using (DBMenus sySql = new DBMenus())
+            using (DBMenus menus = new DBMenus())
             {
-                return sySql.DBTasteQueryID(msId);
+                return menus.DBTasteQueryID(msId);
             }
         }
 

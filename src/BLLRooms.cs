@@ -209,9 +209,9 @@ namespace BLL
         /// <returns></returns>
         public static List<CRooms> BLLRoomsName()
         {
-            using (DBRooms DBt = new DBRooms())
+            using (DBRooms dbt = new DBRooms())
             {
-                return DBt.DBRoomsName();
+                return dbt.DBRoomsName();
             }
         }
         /// <summary>

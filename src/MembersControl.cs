@@ -34,9 +34,9 @@ namespace BLL
             DataSet ds = new DataSet();
             try
             {
-                string Hasqid = BLL.Business.GetIntFromStr(mgId);
-                if (Hasqid!=null)
-                    ds = membersMap.GetDataSet(Hasqid);
+                string gradeId = BLL.Business.GetIntFromStr(mgId);
+                if (gradeId!=null)
+                    ds = membersMap.GetDataSet(gradeId);
                 else
                     ds = membersMap.GetDataSet();
                 return ds;
