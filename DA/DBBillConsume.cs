@@ -30,9 +30,9 @@ namespace DA
                 + "update openbills set obmoney = obmoney - (select coalesce(sum(msmoney), 0) from d) where obid = $1", zdId, msId, msTime);
         }
 
-        public DataSet DBBillConsumeIDMingXi(string _zdid)
+        public DataSet DBBillConsumeIDMingXi(string zdId)
         {
-            return sh.ExecuteDataSet("select bcid, obid, msid, msname, msprice, msamount, msmoney, mstime, bcremark from billconsume where obid = $1 order by mstime, bcid", _zdid);
+            return sh.ExecuteDataSet("select bcid, obid, msid, msname, msprice, msamount, msmoney, mstime, bcremark from billconsume where obid = $1 order by mstime, bcid", zdId);
         }
 
         /// <summary>Adds a line to an open bill of an existing dish (else the not-null obid/msid fails) and adds its money to the bill.</summary>

@@ -87,10 +87,10 @@ namespace DA
             Insert(m);
         }
 
-        /// <summary>Members whose name contains the text (the parameter is a member name, not a grade).</summary>
-        public DataSet DBMemberNamesQuery(string mgName)
+        /// <summary>Members whose name contains the text.</summary>
+        public DataSet DBMemberNamesQuery(string mName)
         {
-            return sh.ExecuteDataSet(Select + "where m.mname like '%' || $1 || '%' order by m.mid", mgName);
+            return sh.ExecuteDataSet(Select + "where m.mname like '%' || $1 || '%' order by m.mid", mName);
         }
 
         public DataSet DBMemberNamesQueryPhoneNum(string PhoneNum)
@@ -150,9 +150,9 @@ namespace DA
         }
 
         /// <summary>根据会员ID查询号码: the member with this id (all columns, mCardNum and mMoney among them).</summary>
-        public DataSet DBMembersQuery2(string mmId)
+        public DataSet DBMembersQuery2(string mId)
         {
-            return DBMemberIDsQuery(mmId);
+            return DBMemberIDsQuery(mId);
         }
 
         public List<CMembers> DBMembersQueryID()

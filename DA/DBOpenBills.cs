@@ -164,13 +164,13 @@ namespace DA
         public DataSet DBOpenBillQueryEatAcount(DateTime dt) => sh.ExecuteDataSet(BillSql + Paid + "o.obtype = $3 and " + Acount + Order, dt.Date, dt.Date.AddDays(1), "堂食");
         public DataSet DBOpenBillQueryEatAcountHistory(DateTime dt) => sh.ExecuteDataSet(BillSql + Paid + "o.obtype = $3 and " + History + Order, dt.Date, dt.Date.AddDays(1), "堂食");
 
-        public DataSet GetById(string rid) => sh.ExecuteDataSet(BillSql + "o.obid = $1", rid);
-        public DataSet GetByIdAcount(string rid) => sh.ExecuteDataSet(BillSql + "o.obid = $1 and not " + Closed("o.obtime"), rid);
+        public DataSet GetById(string obId) => sh.ExecuteDataSet(BillSql + "o.obid = $1", obId);
+        public DataSet GetByIdAcount(string obId) => sh.ExecuteDataSet(BillSql + "o.obid = $1 and not " + Closed("o.obtime"), obId);
 
         public DataSet DBOpenBillsMemberBills() => MemberBills("");
         public DataSet DBOpenBillsMemberIDBills(string mId) => MemberBills(" where m.mid = $1", mId);
         public DataSet DBOpenBillsMemberCardNumBills(string mCardNum) => MemberBills(" where m.mcardnum = $1", mCardNum);
-        public DataSet DBOpenBillsMemberNameBills(string nName) => MemberBills(" where m.mname like '%' || $1 || '%'", nName);
+        public DataSet DBOpenBillsMemberNameBills(string mName) => MemberBills(" where m.mname like '%' || $1 || '%'", mName);
         public DataSet DBOpenBillsMemberSpell(string mSpell) => MemberBills(" where m.mspell ilike '%' || $1 || '%'", mSpell);
 
         // a bill with its lines: current (day not yet closed by a daily account) / history (closed)
@@ -187,16 +187,16 @@ namespace DA
             + "from billconsume b join openbills o on o.obid = b.obid and o.obstate = 0 where b.obid = $1 group by b.msid) x where m.msid = x.msid), "
             + "r as (update rooms set rstate = 0, robid = null, rtime = null where robid = $1) ";
 
-        public bool DBOpenBillsDelete(string rid)
+        public bool DBOpenBillsDelete(string obId)
         {
             return sh.ExecuteNonQuery(Release + ", l as (delete from billconsume where obid = $1), p as (delete from oppaytype where obid = $1) "
-                + "delete from openbills where obid = $1", rid) > 0;
+                + "delete from openbills where obid = $1", obId) > 0;
         }
 
         /// <summary>西餐账单删除: marks the bill (obflag 1) and cancels it (obstate 9), keeping its rows.</summary>
-        public bool DBOpenBillsFlagDelete(string rid)
+        public bool DBOpenBillsFlagDelete(string obId)
         {
-            return sh.ExecuteNonQuery(Release + "update openbills set obflag = 1, obstate = 9 where obid = $1 and obstate <> 9", rid) > 0;
+            return sh.ExecuteNonQuery(Release + "update openbills set obflag = 1, obstate = 9 where obid = $1 and obstate <> 9", obId) > 0;
         }
 
         public bool DBOpenBillsInsert(COpenBills op)
@@ -206,11 +206,11 @@ namespace DA
                 op.obId, op.rId, op.obType ?? "堂食", op.obPeople, op.obTime == default(DateTime) ? DateTime.Now : op.obTime, op.mId, op.uName, op.obRemark) > 0;
         }
 
-        /// <summary>修改库存: a purchase order's (stock sid) quantities go into the dishes' stock.</summary>
-        public void DBProductStockUp(string stId)
+        /// <summary>修改库存: a purchase order's (stock.sid) quantities go into the dishes' stock.</summary>
+        public void DBProductStockUp(string sId)
         {
             sh.ExecuteNonQuery("update menus m set msstock = m.msstock + x.q from (select msid, sum(sblqty) as q from stockbilllists where sid = $1 group by msid) x "
-                + "where m.msid = x.msid", stId);
+                + "where m.msid = x.msid", sId);
         }
 
         /// <summary>Takes num of dish mId off the bill (latest lines first), records it, puts the stock back; returns the money taken off (0 if the bill has fewer).</summary>

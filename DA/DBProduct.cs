@@ -23,9 +23,9 @@ namespace DA
         }
 
         /// <summary>Does a product of this name exist.</summary>
-        public bool DBProductNameQuery(string p)
+        public bool DBProductNameQuery(string productName)
         {
-            return sh.ExecuteScalar("select 1 from product where productname = $1", p) != null;
+            return sh.ExecuteScalar("select 1 from product where productname = $1", productName) != null;
         }
 
         public string DBProductNameQuery(int productId)

@@ -26,10 +26,10 @@ namespace DA
             return Convert.ToInt32(sh.ExecuteScalar("select count(*) from rooms where rstate = $1", tState));
         }
 
-        public List<CRooms> DBQueryRooms(int rtid, int rtstate)
+        public List<CRooms> DBQueryRooms(int rtid, int rState)
         {
-            // rtid <= 0: every type; rtstate < 0: every state (0 is a real state: free)
-            return sh.Query<CRooms>(Select + " where ($1 <= 0 or r.rtid = $1) and ($2 < 0 or r.rstate = $2) order by r.rid", rtid, rtstate);
+            // rtid <= 0: every type; rState < 0: every state (0 is a real state: free)
+            return sh.Query<CRooms>(Select + " where ($1 <= 0 or r.rtid = $1) and ($2 < 0 or r.rstate = $2) order by r.rid", rtid, rState);
         }
 
         public void DBRoomsDelete(int rId)
@@ -43,11 +43,11 @@ namespace DA
             return sh.ExecuteScalar("select obchange from openbills where obid = $1", obzdid)?.ToString();
         }
 
-        public DataSet DBRoomsGetKaiDangMingXi(string rtName)
+        public DataSet DBRoomsGetKaiDangMingXi(string rName)
         {
             return sh.ExecuteDataSet("select ob.obid, ob.obtime, ob.obpeople, bc.msid, bc.msname, bc.msprice, bc.msamount, bc.msmoney, bc.mstime, bc.bcremark"
                 + " from rooms r join openbills ob on ob.obid = r.robid join billconsume bc on bc.obid = ob.obid"
-                + " where r.rname = $1 order by bc.bcid", rtName);
+                + " where r.rname = $1 order by bc.bcid", rName);
         }
 
         public void DBRoomsInsert(CRooms r)
@@ -55,9 +55,9 @@ namespace DA
             sh.ExecuteNonQuery("insert into rooms (rname, rtid, rstate, rseats) values ($1, $2, $3, $4)", r.rName, r.rtId, r.rState, r.rSeats);
         }
 
-        public string DBRoomsKaiDangTime(string rtName)
+        public string DBRoomsKaiDangTime(string rName)
         {
-            object t = sh.ExecuteScalar("select ob.obtime from rooms r join openbills ob on ob.obid = r.robid where r.rname = $1", rtName);
+            object t = sh.ExecuteScalar("select ob.obtime from rooms r join openbills ob on ob.obid = r.robid where r.rname = $1", rName);
             return t == null ? null : ((DateTime)t).ToString("yyyy-MM-dd HH:mm:ss");
         }
 
@@ -101,12 +101,12 @@ namespace DA
             return sh.Query<CRooms>(Select + " where r.rstate = 0 order by r.rid");
         }
 
-        public void DBUpdateRooms(string rtState, string rtName)
+        public void DBUpdateRooms(string rState, string rName)
         {
             // freeing (0) drops the bill and time; occupying (1) stamps the time if none yet
             sh.ExecuteNonQuery("update rooms set rstate = $1, robid = case when $1 = 0 then null else robid end,"
                 + " rtime = case when $1 = 0 then null when $1 = 1 then coalesce(rtime, now()) else rtime end where rname = $2",
-                int.Parse(rtState), rtName);
+                int.Parse(rState), rName);
         }
     }
 }
