@@ -32,7 +32,7 @@ namespace DA
             sh.ExecuteNonQuery("update employeetype set etname = $2 where etid = $1", et.etId, et.etName);
         }
 
-        public List<CEmployeeType> DbETypeQuery()
+        public List<CEmployeeType> DBETypeQuery()
         {
             return sh.Query<CEmployeeType>("select etid, etname from employeetype order by etid");
         }

@@ -74,7 +74,7 @@ namespace DA
                 e.eId, e.eName, e.etId, e.eSex, e.ePhone, e.eAddress, e.eRemark, e.etName);
         }
 
-        public DataSet IDEmployeesIdQ(int eId)
+        public DataSet DBEmployeesIdQ(int eId)
         {
             return sh.ExecuteDataSet(Cols + "where e.eid = $1", eId);
         }

@@ -53,7 +53,7 @@ namespace DA
         }
 
         /// <summary>会员积分: one point per whole yuan paid (fractions dropped).</summary>
-        public void DBMemBerPoint(string mId, double moneyPay)
+        public void DBMemberPoint(string mId, double moneyPay)
         {
             DBMembersUpPoint(mId, (int)Math.Floor(moneyPay));
         }
@@ -192,7 +192,7 @@ namespace DA
         }
 
         /// <summary>Members whose spelling contains the text, any case.</summary>
-        public List<CMembers> DBMenusbersQueryMsSpell(string spell)
+        public List<CMembers> DBMembersQueryMsSpell(string spell)
         {
             return sh.Query<CMembers>(Select + "where m.mspell ilike '%' || $1 || '%' order by m.mid", spell);
         }

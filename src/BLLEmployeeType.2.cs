@@ -15,7 +15,7 @@ namespace BLL
         {
             using (DBEmployeeType da = new DBEmployeeType())
             {
-                return da.DbETypeQuery();
+                return da.DBETypeQuery();
             }
         }
          

@@ -14,7 +14,7 @@ namespace BLL
         {
             using (DBEmployeeType dbet=new DBEmployeeType () )
             {
-                return dbet.DbETypeQuery();
+                return dbet.DBETypeQuery();
             }
         }
 

@@ -105,7 +105,7 @@ namespace BLL
         {
             using (DBEmployees da = new DBEmployees())
             {
-                return da.IDEmployeesIdQ(eId);
+                return da.DBEmployeesIdQ(eId);
             }
         }
     }

@@ -102,13 +102,13 @@ namespace BLL
             }
         }
         /// <summary>
-        /// Returns the DataSet from IDEmployeesIdQ for the given id.
+        /// Returns the DataSet from DBEmployeesIdQ for the given id.
         /// </summary>
         public static DataSet BLLEmployeesIdQ(int eId)
         {
             using (DBEmployees db = new DBEmployees())
             {
-                return db.IDEmployeesIdQ(eId);
+                return db.DBEmployeesIdQ(eId);
             }
         }
     }

@@ -50,7 +50,7 @@ namespace BLL
         {
             using (DBMembers db = new DBMembers())
             {
-                return db.DBMenusbersQueryMsSpell(spell);
+                return db.DBMembersQueryMsSpell(spell);
             }
         }
         /// <summary>
@@ -306,7 +306,7 @@ namespace BLL
         {
             using (DBMembers dm = new DBMembers())
             {
-                dm.DBMemBerPoint(mId, moneyPay);
+                dm.DBMemberPoint(mId, moneyPay);
             }
         }
 

@@ -49,7 +49,7 @@ namespace BLL
         {
             using (DBMembers mm = new DBMembers())
             {
-                return mm.DBMenusbersQueryMsSpell(spell);
+                return mm.DBMembersQueryMsSpell(spell);
             }
         }
 
@@ -249,13 +249,13 @@ namespace BLL
 
         /// <summary>
         /// moneyPay is passed as a double, and any point calculation from it happens in
-        /// DBMemBerPoint.
+        /// DBMemberPoint.
         /// </summary>
         public static void BLLMemberPoint(string mId, double moneyPay)
         {
             using (DBMembers member=new DBMembers() )
             {
-                member.DBMemBerPoint(mId, moneyPay);
+                member.DBMemberPoint(mId, moneyPay);
             }
         }
 
