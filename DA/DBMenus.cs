@@ -19,17 +19,17 @@ namespace DA
 
         public DataSet DBALLMenusTypeQueryCaipin(DateTime dt)
         {
-            return new DBOpenBills(sh).Dishes("l.msid, l.msname", DBOpenBills.Day, DBOpenBills.D(dt));
+            return new DBOpenBills(sh).Dishes("l.msid, l.msname", DBOpenBills.Day, DBOpenBills.DayArgs(dt));
         }
 
         public DataSet DBALLMenusTypeQueryCaipinAcount(DateTime dt)
         {
-            return new DBOpenBills(sh).Dishes("l.msid, l.msname", DBOpenBills.Acount, DBOpenBills.D(dt));
+            return new DBOpenBills(sh).Dishes("l.msid, l.msname", DBOpenBills.Acount, DBOpenBills.DayArgs(dt));
         }
 
         public DataSet DBALLMenusTypeQueryCaipinAcountHistory(DateTime dt)
         {
-            return new DBOpenBills(sh).Dishes("l.msid, l.msname", DBOpenBills.History, DBOpenBills.D(dt));
+            return new DBOpenBills(sh).Dishes("l.msid, l.msname", DBOpenBills.History, DBOpenBills.DayArgs(dt));
         }
 
         public DataSet DBMenuAndStore()
@@ -103,12 +103,12 @@ namespace DA
 
         public DataSet DBMenusTypeQueryACount(DateTime dt)
         {
-            return new DBOpenBills(sh).Dishes("t.mtid, t.mtname", DBOpenBills.Acount, DBOpenBills.D(dt));
+            return new DBOpenBills(sh).Dishes("t.mtid, t.mtname", DBOpenBills.Acount, DBOpenBills.DayArgs(dt));
         }
 
         public DataSet DBMenusTypeQueryAcountHisTory(DateTime dt)
         {
-            return new DBOpenBills(sh).Dishes("t.mtid, t.mtname", DBOpenBills.History, DBOpenBills.D(dt));
+            return new DBOpenBills(sh).Dishes("t.mtid, t.mtname", DBOpenBills.History, DBOpenBills.DayArgs(dt));
         }
 
         public DataSet DBMenusTypeQueryCaiPin(int mtid, DateTime start, DateTime end)

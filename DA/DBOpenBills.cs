@@ -27,7 +27,7 @@ namespace DA
         private static readonly string[] All = { "堂食", "吧台", "外带", "外卖" };
 
         /// <summary>The day filter's arguments: the day and the next day.</summary>
-        internal static object[] D(DateTime dt) => new object[] { dt.Date, dt.Date.AddDays(1) };
+        internal static object[] DayArgs(DateTime dt) => new object[] { dt.Date, dt.Date.AddDays(1) };
 
         /// <summary>Sum of expr over the checked-out bills of dt's day (filter form) of the given types (none = all).</summary>
         private decimal Sum(string expr, string filter, DateTime dt, params string[] types)
@@ -50,7 +50,7 @@ namespace DA
         {
             return sh.ExecuteDataSet("select count(*) as bills, coalesce(sum(o.obpeople), 0) as people, coalesce(sum(o.obpaymoney), 0) as money, "
                 + "round(coalesce(avg(o.obpaymoney), 0), 2) as avgbill, round(coalesce(sum(o.obpaymoney) / nullif(sum(o.obpeople), 0), 0), 2) as avgpeople "
-                + "from openbills o where " + Paid + filter, D(dt));
+                + "from openbills o where " + Paid + filter, DayArgs(dt));
         }
 
         /// <summary>Paid money per pay type (oppaytype) of the checked-out bills matching filter; all = every pay type, unused ones with 0.</summary>
@@ -98,21 +98,21 @@ namespace DA
         public DataSet DBBillAvgMsMoneyAcountHistoryPeople(DateTime dt) => Avg(History, dt);
         public DataSet DBBillAvgMsMoneyAcountPeople(DateTime dt) => Avg(Acount, dt);
 
-        public DataSet DBFrontSumMoney(DateTime dt) => Totals(null, Day, D(dt));
+        public DataSet DBFrontSumMoney(DateTime dt) => Totals(null, Day, DayArgs(dt));
         public DataSet DBFrontSumMoneyByHour(DateTime startTime, DateTime endTime) => Totals("extract(hour from o.obtime)::int as hour", Range, startTime, endTime);
-        public DataSet DBFrontSumMoneyHistory(DateTime dt) => Totals(null, History, D(dt));
-        public DataSet DBFrontSumMoneyHistoryPeople(DateTime dt) => Totals(null, History, D(dt));
-        public DataSet DBFrontSumMoneyPeople(DateTime dt) => Totals(null, Day, D(dt));
+        public DataSet DBFrontSumMoneyHistory(DateTime dt) => Totals(null, History, DayArgs(dt));
+        public DataSet DBFrontSumMoneyHistoryPeople(DateTime dt) => Totals(null, History, DayArgs(dt));
+        public DataSet DBFrontSumMoneyPeople(DateTime dt) => Totals(null, Day, DayArgs(dt));
         public DataSet DBPeriodSum(DateTime starTime, DateTime endTime) => Totals(null, Range, starTime, endTime);
         public DataSet SalesSummary(DateTime starTime, DateTime endTime) => Totals("o.obtype", Range, starTime, endTime);
 
         public DataSet DBOpPayType(DateTime start, DateTime end) => PayTypes(true, Range, start, end);
         public DataSet DBOpenBillPayType(DateTime start, DateTime end) => PayTypes(false, Range, start, end);
-        public DataSet DBOpenBillPayTypeAcount(DateTime dt) => PayTypes(false, Acount, D(dt));
-        public DataSet DBOpenBillPayTypeAcountHistory(DateTime dt) => PayTypes(false, History, D(dt));
+        public DataSet DBOpenBillPayTypeAcount(DateTime dt) => PayTypes(false, Acount, DayArgs(dt));
+        public DataSet DBOpenBillPayTypeAcountHistory(DateTime dt) => PayTypes(false, History, DayArgs(dt));
         public DataSet DBOpenBillPayType1(DateTime start, DateTime end) => PayTypes(true, Range, start, end);
-        public DataSet DBOpenBillPayType1Acount(DateTime dt) => PayTypes(true, Acount, D(dt));
-        public DataSet DBOpenBillPayType1AcountHistory(DateTime dt) => PayTypes(true, History, D(dt));
+        public DataSet DBOpenBillPayType1Acount(DateTime dt) => PayTypes(true, Acount, DayArgs(dt));
+        public DataSet DBOpenBillPayType1AcountHistory(DateTime dt) => PayTypes(true, History, DayArgs(dt));
 
         // 吧台 (bar), 外带 (take-away), 外卖 (delivery): Type = money due of those bills, Count = number of them
         public decimal DBOpenBilTypeBaTai(DateTime dt) => Sum("o.obpaymoney", Day, dt, "吧台");
@@ -155,8 +155,8 @@ namespace DA
         public List<COpenBills> DBOpenBillsDate(DateTime start, DateTime end) => sh.Query<COpenBills>(BillSql + Paid + Range + Order, start, end);
         public DataSet DBOpenBillsDateSet(DateTime start, DateTime end) => sh.ExecuteDataSet(BillSql + Paid + Range + Order, start, end);
         public DataTable DBOpenBillsDateTable(DateTime start, DateTime end) => sh.ExecuteTable(BillSql + Paid + Range + Order, start, end);
-        public List<COpenBills> DBOpenBillDateAcount(DateTime dt) => sh.Query<COpenBills>(BillSql + Paid + Acount + Order, D(dt));
-        public List<COpenBills> DBOpenBillDateAcountHistory(DateTime dt) => sh.Query<COpenBills>(BillSql + Paid + History + Order, D(dt));
+        public List<COpenBills> DBOpenBillDateAcount(DateTime dt) => sh.Query<COpenBills>(BillSql + Paid + Acount + Order, DayArgs(dt));
+        public List<COpenBills> DBOpenBillDateAcountHistory(DateTime dt) => sh.Query<COpenBills>(BillSql + Paid + History + Order, DayArgs(dt));
         public DataSet SingleStep(DateTime startTime, DateTime endTime) => sh.ExecuteDataSet(BillSql + Paid + Range + Order, startTime, endTime);
 
         // 堂食: dine-in bills
