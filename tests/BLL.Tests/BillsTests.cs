@@ -8,8 +8,7 @@ namespace BLL.Tests
 {
     public class BillsTests : DbTest
     {
-        private static object Q(string sql, params object[] args) => new DA.SqlHelpers().ExecuteScalar(sql, args);
-        private static decimal Stock(int msId) => (decimal)Q("select msstock from menus where msid = $1", msId);
+        private static decimal Stock(int msId) => (decimal)Scalar("select msstock from menus where msid = $1", msId);
         private static decimal ObMoney(string ob) => (decimal)BLLOpenBills.DBOpenBillsGetById(ob).Tables[0].Rows[0]["obmoney"];
         private static int Dish(string name, decimal price) => BLLMenus.BLLMenusInsert(new ProductSpu { msName = name, msPrice = price, msStock = 10 });
 
@@ -21,7 +20,7 @@ namespace BLL.Tests
             BLLRoomsType.BLLRoomsTypInsert(new CRoomType { rtName = "T" + name });
             int rtId = BLLRoomsType.BLLRoomsTypeQueryID("T" + name);
             BLLRooms.BLLRoomsInsert(new CRooms { rName = name, rtId = rtId }, rtId, 1);
-            return (int)Q("select rid from rooms where rname = $1", name);
+            return (int)Scalar("select rid from rooms where rname = $1", name);
         }
 
         [Fact]
@@ -31,7 +30,7 @@ namespace BLL.Tests
             string ob = BLLBillConsume.BLLBillConsumeGetZdId();
             Assert.Equal("ZD" + DateTime.Now.ToString("yyyyMMdd") + "0001", ob);
             BLLOpenBills.BLLOpenBillsInsertRoomsUpdate(new COpenBills { obId = ob, rId = rid, obPeople = 2 }, new CRooms { rId = rid, rState = 1, rObId = ob, rTime = DateTime.Now });
-            Assert.Equal(1, Q("select rstate from rooms where robid = $1", ob));
+            Assert.Equal(1, Scalar("select rstate from rooms where robid = $1", ob));
             Assert.EndsWith("0002", BLLBillConsume.BLLBillConsumeGetZdId());
             Assert.Single(BLLOpenBills.BLLOpenBillsQuery());
 
@@ -45,7 +44,7 @@ namespace BLL.Tests
             // delete the A line: stock back, money off
             DataRow line = BLLBillConsume.BLLBillConsumeIDMingXi(ob).Tables[0].Rows[0];
             BLLBillConsume.BLlBillConsumeRemark("少辣", ob, a, (DateTime)line["mstime"]);
-            Assert.Equal("少辣", Q("select bcremark from billconsume where msid = $1", a));
+            Assert.Equal("少辣", Scalar("select bcremark from billconsume where msid = $1", a));
             BLLBillConsume.BLLBillConsumeDeleteList(ob, a, (DateTime)line["mstime"]);
             Assert.Equal(10m, Stock(a));
             Assert.Equal(60m, ObMoney(ob));
@@ -55,19 +54,19 @@ namespace BLL.Tests
             Assert.Equal(40m, BLLOpenBills.DeleteBillItem(ob, b, 2, "admin"));
             Assert.Equal(9m, Stock(b));
             Assert.Equal(20m, ObMoney(ob));
-            Assert.Equal(40m, Q("select msmoney from deletebillitem where uname = 'admin' and msamount = 2"));
+            Assert.Equal(40m, Scalar("select msmoney from deletebillitem where uname = 'admin' and msamount = 2"));
 
             // failures roll back: a dish that doesn't exist, a bill id that already exists
             Assert.ThrowsAny<Exception>(() => Order(ob, 999, 5, 1));
             Assert.Equal(20m, ObMoney(ob));
             Assert.ThrowsAny<Exception>(() => BLLOpenBills.BLLOpenBillsInsertRoomsUpdate(new COpenBills { obId = ob, rId = rid2 },
                 new CRooms { rId = rid2, rState = 1, rObId = ob, rTime = DateTime.Now }));
-            Assert.Equal(0, Q("select rstate from rooms where rid = $1", rid2));
+            Assert.Equal(0, Scalar("select rstate from rooms where rid = $1", rid2));
 
             // cancel frees the room and puts the open bill's lines back in stock
             Assert.True(BLLOpenBills.DBOpenBillsFlagDelete(ob));
             Assert.Equal(10m, Stock(b));
-            Assert.Equal(0, Q("select rstate from rooms where rid = $1", rid));
+            Assert.Equal(0, Scalar("select rstate from rooms where rid = $1", rid));
             Assert.True(BLLOpenBills.BLLOpenBillsDelete(ob));
             Assert.False(BLLOpenBills.BLLOpenBillsDelete(ob));
         }

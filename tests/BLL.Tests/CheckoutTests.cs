@@ -10,8 +10,6 @@ namespace BLL.Tests
     {
         private readonly CheckoutMethodBll co = new CheckoutMethodBll();
 
-        private static object Q(string sql, params object[] args) => new DA.SqlHelpers().ExecuteScalar(sql, args);
-
         /// <summary>Open bill with 2 x dish A (30) + 1 x dish B (20) = 80.</summary>
         private static string Bill(string obId)
         {
@@ -53,11 +51,11 @@ namespace BLL.Tests
             Assert.Throws<InvalidOperationException>(() => co.CheckOut(new CheckoutMethod { obId = ob, Money = 50 }));
             Assert.Equal(28m, co.CheckOut(new CheckoutMethod { obId = ob, Money = 100 }));
 
-            Assert.Equal(1, Q("select obstate from openbills where obid = $1 and obendtime is not null and obpeople = 4", ob));
-            Assert.Equal(72m, Q("select obrealpay from openbills where obpaymoney = 72 and obmoney = 80 and obclientpay = 100 and obchange = 28"));
-            Assert.Equal(0, Q("select rstate from rooms where robid is null"));
+            Assert.Equal(1, Scalar("select obstate from openbills where obid = $1 and obendtime is not null and obpeople = 4", ob));
+            Assert.Equal(72m, Scalar("select obrealpay from openbills where obpaymoney = 72 and obmoney = 80 and obclientpay = 100 and obchange = 28"));
+            Assert.Equal(0, Scalar("select rstate from rooms where robid is null"));
             BLLRoomsType.BLLRoomsTypeUpdateAmount(rtId, 2);
-            Assert.Equal(1, Q("select rtusing from roomtype"));
+            Assert.Equal(1, Scalar("select rtusing from roomtype"));
             Assert.Equal("0.00", co.JudgeOrdersConsumption(new CheckoutMethod { obId = ob }));
             Assert.Throws<InvalidOperationException>(() => co.CheckOut(new CheckoutMethod { obId = ob, Money = 100 }));
         }
@@ -84,8 +82,8 @@ namespace BLL.Tests
             Assert.Throws<InvalidOperationException>(() => co.MSCardPayment(pay));
             pay.Money = 40;
             Assert.Equal(40m, Left(co.MSCardPayment(pay)));
-            Assert.Equal(10m, Q("select mmoney from members"));
-            Assert.Equal("HY1", Q("select mid from openbills where obcardpay = 40"));
+            Assert.Equal(10m, Scalar("select mmoney from members"));
+            Assert.Equal("HY1", Scalar("select mid from openbills where obcardpay = 40"));
             Assert.Throws<InvalidOperationException>(() => co.MSCardPayment(new CheckoutMethod { obId = ob, Money = 5, mCardNum = "none" }));
 
             Assert.Equal(0m, co.CheckOut(new CheckoutMethod { obId = ob, Money = 40 }));
@@ -120,7 +118,7 @@ namespace BLL.Tests
             string ob = Bill("ZD202401010001");
             BLLMembers.BLLMemberInsert(new CMembers { mId = "HY1", mCardNum = "C1" });
             Assert.True(co.ModifyOrders(new CheckoutMethod { obId = ob, Discount = 0.5f, mCardNum = "C1" }));
-            Assert.Equal("HY1", Q("select mid from openbills where obpaymoney = 40"));
+            Assert.Equal("HY1", Scalar("select mid from openbills where obpaymoney = 40"));
             Assert.False(co.ModifyOrders(new CheckoutMethod { obId = "none", Discount = 0.5f }));
         }
 
@@ -131,19 +129,19 @@ namespace BLL.Tests
             co.CashPayment(new CheckoutMethod { obId = ob, Money = 80 });
             var rf = new RetreatFoodBLL();
             Assert.True(rf.InSertIntoDeleteBillItem(new CDeleteBillItem { obId = ob, msId = 2, msName = "B", msAmount = 1, msMoney = 20, uName = "admin" }));
-            Assert.Equal(20m, Q("select msmoney from deletebillitem where obid = $1 and uname = 'admin'", ob));
+            Assert.Equal(20m, Scalar("select msmoney from deletebillitem where obid = $1 and uname = 'admin'", ob));
 
             var bill = new COpenBills { obId = ob };
             Assert.False(rf.UpdateopClientPayAfterRetreat(bill, 81, 1));
             Assert.True(rf.UpdateopClientPayAfterRetreat(bill, 20, 1));
-            Assert.Equal(60m, Q("select obrealpay from openbills where obclientpay = 60"));
+            Assert.Equal(60m, Scalar("select obrealpay from openbills where obclientpay = 60"));
             DataTable pays = rf.SelectPayTypeById(new CopPayType { obId = ob }).Tables[0];
             Assert.Equal(60m, pays.Rows[0]["opmoney"]);
             Assert.Equal(0, rf.SelectPayTypeById(new CopPayType { obId = ob, ptId = 3 }).Tables[0].Rows.Count);
 
             BLLFront.BLLFrontInsert(new CFront { qtId = "QT1", msId = 1, msName = "A", msPrice = 30, msAmount = 2 }, new ProductSpu { msId = 1, msAmount = 2 });
-            Assert.True(rf.UpdateFrontByID(new CFront { fId = (int)Q("select fid from front"), msAmount = 1 }));
-            Assert.Equal(30m, Q("select msmoney from front where msamount = 1"));
+            Assert.True(rf.UpdateFrontByID(new CFront { fId = (int)Scalar("select fid from front"), msAmount = 1 }));
+            Assert.Equal(30m, Scalar("select msmoney from front where msamount = 1"));
             Assert.False(rf.UpdateFrontByID(new CFront { fId = 99, msAmount = 1 }));
 
             BLLMembers.BLLMemberInsert(new CMembers { mId = "HY1", mCardNum = "C1", mMoney = 5 });

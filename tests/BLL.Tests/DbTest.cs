@@ -19,5 +19,7 @@ namespace BLL.Tests
         {
             new DA.SqlHelpers().ExecuteNonQuery("drop schema public cascade; create schema public; " + Schema);
         }
+
+        protected static object Scalar(string sql, params object[] args) => new DA.SqlHelpers().ExecuteScalar(sql, args);
     }
 }

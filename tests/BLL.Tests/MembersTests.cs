@@ -7,7 +7,7 @@ namespace BLL.Tests
 {
     public class MembersTests : DbTest
     {
-        private static CMembers M(string id, string card, string name, string spell, int? mgId = null)
+        private static CMembers Member(string id, string card, string name, string spell, int? mgId = null)
         {
             return new CMembers { mId = id, mCardNum = card, mName = name, mSpell = spell, mPhone = "139" + card, mgId = mgId, mBirthday = new DateTime(1990, 12, 25) };
         }
@@ -23,7 +23,7 @@ namespace BLL.Tests
         {
             int g = Grade("金卡");
             Assert.Equal("HY0001", BLLMembers.BLLGetNewHY());
-            BLLMembers.BLLMemberInsert(M("HY0001", "C1", "张三", "zs", g));
+            BLLMembers.BLLMemberInsert(Member("HY0001", "C1", "张三", "zs", g));
             BLLMembers.SureLoad("C2", "李四", "ls", "13800", "男");
             Assert.Equal("HY0003", BLLMembers.BLLGetNewHY());
 
@@ -47,7 +47,7 @@ namespace BLL.Tests
         [Fact]
         public void CardLookupsFoundAndMissing()
         {
-            BLLMembers.BLLMemberInsert(M("HY0001", "C1", "张三", "zs"));
+            BLLMembers.BLLMemberInsert(Member("HY0001", "C1", "张三", "zs"));
             BLLMembers.BLLMembersUpMoney("HY0001", 50.5);
             Assert.Equal("C1", BLLMembers.GetmCardNum("C1"));
             Assert.Equal("50.50", BLLMembers.GetCarMoneyByCardNum("C1"));
@@ -61,8 +61,8 @@ namespace BLL.Tests
         [Fact]
         public void UpdateStateAddressBirthdayAndDelete()
         {
-            BLLMembers.BLLMemberInsert(M("HY0001", "C1", "张三", "zs"));
-            var m = M("HY0001", "C9", "张三丰", "zsf");
+            BLLMembers.BLLMemberInsert(Member("HY0001", "C1", "张三", "zs"));
+            var m = Member("HY0001", "C9", "张三丰", "zsf");
             m.mBirthday = new DateTime(1980, 1, 5);
             BLLMembers.BLLMemberUpdate(m);
             Assert.True(BLLMembers.BLLMembersUpState("HY0001", "挂失"));
@@ -112,9 +112,9 @@ namespace BLL.Tests
         [Fact]
         public void TopUpsBalanceAndTransfer()
         {
-            BLLMembers.AddMemberAndBills(M(null, "C1", "张三", "zs"), new CMemberPayBills { mpbMoney = 100, mpbGive = 20, uName = "admin" });
+            BLLMembers.AddMemberAndBills(Member(null, "C1", "张三", "zs"), new CMemberPayBills { mpbMoney = 100, mpbGive = 20, uName = "admin" });
             Assert.Equal("120.00", BLLMembers.BLLMembersGetMoney("HY0001"));
-            BLLMembers.BLLMemberInsert(M("HY0002", "C2", "李四", "ls"));
+            BLLMembers.BLLMemberInsert(Member("HY0002", "C2", "李四", "ls"));
 
             int id = BLLMemberPayBills.Add(new CMemberPayBills { mId = "HY0002", mpbMoney = 50, mpbGive = 0 });
             Assert.True(id > 0);
@@ -140,7 +140,7 @@ namespace BLL.Tests
         [Fact]
         public void PointsEarnedAndReduced()
         {
-            BLLMembers.BLLMemberInsert(M("HY0001", "C1", "张三", "zs"));
+            BLLMembers.BLLMemberInsert(Member("HY0001", "C1", "张三", "zs"));
             BLLMembers.BLLMemberPoint("HY0001", 99.9);
             BLLMembers.BLLMembersUpPoint("HY0001", 10);
             Assert.Equal(109, BLLMembers.BLLMembersQueryID().Single().mPoint);
@@ -172,7 +172,7 @@ namespace BLL.Tests
             Assert.Equal("钻石卡", BLLMemberGrade.BLLMemberGradeQuery().Single().mgName);
             Assert.Equal("钻石卡", new MembersControl().GetMemberGradeList().Single().mgName);
 
-            BLLMembers.BLLMemberInsert(M("HY0001", "C1", "张三", "zs", g));
+            BLLMembers.BLLMemberInsert(Member("HY0001", "C1", "张三", "zs", g));
             Assert.False(BLLMemberGrade.BLLMemberDeleteCheck(g));
             BLLMembers.BLLMembersDelete("HY0001");
             Assert.True(BLLMemberGrade.BLLMemberDeleteCheck(g));

@@ -9,8 +9,6 @@ namespace BLL.Tests
 {
     public class WarehouseTests : DbTest
     {
-        private static object Scalar(string sql, params object[] a) => new DA.SqlHelpers().ExecuteScalar(sql, a);
-
         private static int Dish(string name, decimal stock) =>
             BLLMenus.BLLMenusInsert(new ProductSpu { msName = name, msPrice = 10, msStock = stock });
 
