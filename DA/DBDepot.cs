@@ -102,13 +102,13 @@ namespace DA
             return sh.ExecuteNonQuery("update depot set qty = $1 where productid = $2", cd.qty, cd.productId) > 0;
         }
 
-        /// <summary>Changes the pending stock-out record cd.orderId (a row of DBStockQuery) to the quantity qty,
+        /// <summary>Changes the pending stock-out record cd.orderId (a row of DBStockQuery) to the quantity newQty,
         /// and the depot quantity of its product by the difference, in one statement.</summary>
-        public bool DBUpdateProQtyStock(CDepot cd, int qty)
+        public bool DBUpdateProQtyStock(CDepot cd, int newQty)
         {
             return sh.ExecuteNonQuery("with o as (select productid, qty from depotout where outid = $1 and outstate = 0), "
                 + "u as (update depotout set qty = $2 where outid = $1 and outstate = 0) "
-                + "update depot d set qty = d.qty + o.qty - $2 from o where d.productid = o.productid", cd.orderId, qty) > 0;
+                + "update depot d set qty = d.qty + o.qty - $2 from o where d.productid = o.productid", cd.orderId, newQty) > 0;
         }
 
         private static DateTime InDate(DateTime d)
